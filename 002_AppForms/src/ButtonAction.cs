@@ -1,0 +1,11 @@
+namespace App.Forms
+{
+    public enum ButtonAction
+    {
+        /// <summary>
+        /// Values are explicit so integer casts keep meaning if members are reordered.
+        /// </summary>
+        Primary = 0,
+        Secondary = 1
+    }
+}

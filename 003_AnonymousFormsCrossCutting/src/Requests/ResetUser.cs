@@ -1,0 +1,7 @@
+namespace Anonymous.FormsCrossCutting.Requests
+{
+    public class ResetUser
+    {
+        public string NewMac { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Anonymous.FormsCrossCutting.Responses
+{
+    public enum Result
+    {
+        Success, Null, UnAuthorized, Fail
+    }
+}

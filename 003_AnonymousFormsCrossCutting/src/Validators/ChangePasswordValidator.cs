@@ -1,0 +1,20 @@
+using Anonymous.FormsCrossCutting.Requests;
+using Entity.Dtos;
+using FluentValidation;
+
+namespace Anonymous.FormsCrossCutting.Validators
+{
+    public class ChangePasswordValidator : AbstractValidator<ChangePasswordRequestDTO>
+    {
+        public ChangePasswordValidator()
+        {
+            RuleFor(x => x.Mail).Cascade(CascadeMode.StopOnFirstFailure)
+            .NotEmpty().WithMessage("E-posta boş geçilemez.")
+            .Length(13, 200).WithMessage("Geçersiz e-posta uzunluğu.")
+            .EmailAddress().WithMessage("Geçersiz e-posta adresi.");
+
+
+
+        }
+    }
+}
