@@ -1,6 +1,7 @@
 using Anonymous.FormsCrossCutting.Requests;
 using Entity.Dtos;
 using FluentValidation;
+using ChangePasswordRequestDTO = Entity.Dtos.ChangePasswordRequestDTO;
 
 namespace Anonymous.FormsCrossCutting.Validators
 {

@@ -1,0 +1,11 @@
+namespace Core.Entity
+{
+    /// <summary>
+    /// Change state of an entity.
+    /// </summary>
+    public enum EntityState
+    {
+        Unchanged,
+        Updated
+    }
+}

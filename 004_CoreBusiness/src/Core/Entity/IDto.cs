@@ -1,0 +1,9 @@
+namespace Core.Entity
+{
+    /// <summary>
+    /// Marks a data transfer object.
+    /// </summary>
+    public interface IDto
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Core.Utilities.Security.Cipher
+{
+    public class CipherService : ICipherHelper
+    {
+    }
+}

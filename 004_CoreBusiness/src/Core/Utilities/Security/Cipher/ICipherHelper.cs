@@ -1,0 +1,6 @@
+namespace Core.Utilities.Security.Cipher
+{
+    public interface ICipherHelper
+    {
+    }
+}
