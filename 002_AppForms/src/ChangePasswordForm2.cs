@@ -49,7 +49,7 @@ namespace App.Forms
                     sendable = false;
                     try
                     {
-                        var response = await ApiHelper<string>.Post(kayit, nameof(Controllers.UserController), StaticStrings.ControllerPasswordChange);
+                        var response = await ApiHelper<string>.Post(kayit, nameof(Controllers.UserController) + "/" + StaticStrings.ControllerPasswordChange);
                         if (response.Item2 == HttpStatusCode.OK)
                         {
                             if (response.Item1.status)

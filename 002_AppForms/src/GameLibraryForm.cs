@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Launcher.GameCards;
 using System.Linq;
+using System.Net;
 using Anonymous.FormsCrossCutting.Responses;
 using Anonymous.FormsCrossCutting.Helpers;
 using Entity.Dtos;
@@ -350,6 +351,25 @@ namespace App.Forms
                     Process.Start(StringPool.GetString365());
             }
 
+        }
+
+
+        /// <summary>
+        /// Asks the server for _currentGame with the code in tbMail; once it is granted, the user and
+        /// the page are refreshed so the card shows the game as owned.
+        /// </summary>
+        private async void btnGirisYap_Click(object sender, EventArgs e)
+        {
+            var response = await ApiHelper<string>.Post(new RequestClientDto { GameName = _currentGame.Name, PaymentCode = tbMail.Text }, "api/requests", ClientInfoGatherer.GetToken());
+            if (response.Item2 == HttpStatusCode.OK && response.Item1.status)
+            {
+                await UsersMeHelper.RefreshUsersMeAsync();
+                FormHost.RefreshForm();
+            }
+            else
+            {
+                dialog.ShowAlert("Oyun isteğiniz alınamadı, lütfen tekrar deneyin.", ThemeColors.Danger, 5);
+            }
         }
 
         #endregion

@@ -488,7 +488,7 @@ namespace App.Forms
                 // Only the part of the email before '@' is shown, cut to 10 characters. For
                 // example, "verylongname" becomes "verylongna".
                 var fullEmail = ClientInfoGatherer.GetMail().Split('@')[0];
-                ((Label)_signedPanel.Controls.Find("UserNameLabel", true)[0]).Text =
+                ((Label)_signedPanel.Controls.Find(StringPool.GetString115(), true)[0]).Text =
                     fullEmail.Length > 10 ? fullEmail.Substring(0, 10) : fullEmail;
             }
         }

@@ -178,7 +178,7 @@ namespace App.Forms
             adsPanel.Visible = false;
         }
 
-        public async void RefreshGames(List<MyGameListClientDto> games)
+        public async void ShowGames(List<MyGameListClientDto> games)
         {
             GameListFilter.SetGameList(gameListResponse.Item1.data?.Where(x => !x.Name.Contains(StringPool.GetString765())).OrderBy(z => z.Name).ToList());
 

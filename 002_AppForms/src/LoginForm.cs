@@ -6,6 +6,7 @@ using Bunifu.Framework.UI;
 using Core.Extensions;
 using Entity.Dtos;
 using FluentValidation.Results;
+using LoginRequestDTO = Anonymous.FormsCrossCutting.Requests.LoginRequestDTO;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -144,7 +145,7 @@ namespace App.Forms
                 try
                 {
                     #region Login
-                    (APIResponse<string>, HttpStatusCode) response = await ApiHelper<string>.Post(request, "account/login", "", showErrorToast: false);
+                    (APIResponse<string>, HttpStatusCode) response = await ApiHelper<string>.Post(request, "account/login", "");
 
                     if (response.Item2 == HttpStatusCode.OK)
                     {
@@ -169,7 +170,7 @@ namespace App.Forms
                                 ContractArea.Visible = true;
                                 ContractArea.BringToFront();
                                 var (APIResponse, _) =
-                                    await ApiHelper<AgreementClientDto>.Get("agreement/getForClient", "", showErrorToast: false);
+                                    await ApiHelper<AgreementClientDto>.Get("agreement/getForClient", "");
                                 // The agreement text arrives with literal backslash-n sequences,
                                 // which are turned into real line breaks. The 310 px min and max
                                 // width makes the label wrap inside the 334 px scroll panel and
@@ -341,7 +342,7 @@ namespace App.Forms
                     _isClicked = true;
                     ContractArea.Visible = false;
                     HomePageChange();
-                    await ApiHelper<string>.Get("agreement/agree", ClientInfoGatherer.GetToken(), showErrorToast: false);
+                    await ApiHelper<string>.Get("agreement/agree", ClientInfoGatherer.GetToken());
                 }
                 else
                 {
