@@ -17,7 +17,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
 {
     public static class ApiHelper<T>
     {
-        private static string baseURL = "https://api.service.example/";
+        private static string baseURL = System.Configuration.ConfigurationManager.AppSettings["ApiBaseUrl"] ?? "https://api.service.example/";
 
         public static async Task<(APIResponse<T>,HttpStatusCode )> Get(string pathname, string token = "",bool hasEncryption = false)      
         {
