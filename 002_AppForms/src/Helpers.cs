@@ -69,9 +69,9 @@ namespace App.Forms
             else
                 using (var client = new WebClient())
                 {
-                    // With caching off, the image is read straight from the stream and nothing is
+                    // With caching off, the image is read from the downloaded bytes and nothing is
                     // written to disk. Errors here are not caught and reach the caller.
-                    var stream = await client.OpenReadTaskAsync(url);
+                    var stream = new MemoryStream(await client.DownloadDataTaskAsync(url));
                     bitmap = System.Drawing.Image.FromStream(stream);
                     LoadedPhotos.Add(new ProfileRecord { Photo = bitmap, PhotoPath = fileName });
                 }

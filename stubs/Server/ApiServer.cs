@@ -33,6 +33,11 @@ namespace Server
         public string BaseAddress { get; }
 
         /// <summary>
+        /// Where the requests and the mails this stand-in cannot send are written.
+        /// </summary>
+        public TextWriter Log { get; set; } = Console.Out;
+
+        /// <summary>
         /// Answers requests one after another until Stop.
         /// </summary>
         public void Run()
@@ -54,7 +59,7 @@ namespace Server
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine(e);
+                    Log.WriteLine(e);
                     context.Response.StatusCode = 500;
                 }
                 context.Response.Close();
@@ -80,7 +85,7 @@ namespace Server
                 body = reader.ReadToEnd();
             var session = _store.FindSession(request.Headers["Authorization"]);
             var exchange = new Exchange(context.Response, session, body, request.HttpMethod == "GET");
-            Console.WriteLine($"{request.HttpMethod} /{route}");
+            Log.WriteLine($"{request.HttpMethod} /{route}");
 
             if (request.HttpMethod == "GET" && route.StartsWith("photos/"))
                 exchange.Send(200, "image/png", _store.Photo());
@@ -226,7 +231,7 @@ namespace Server
             }
             var password = Guid.NewGuid().ToString("N").Substring(0, 10);
             account.PasswordHash = MyCryptoHelper.HashPassword(password);
-            Console.WriteLine($"Mail to {account.Email}: your new password is {password}");
+            Log.WriteLine($"Mail to {account.Email}: your new password is {password}");
             x.Reply(200, true, null);
         }
 
@@ -289,7 +294,7 @@ namespace Server
                 x.Reply(400, false, null);
                 return;
             }
-            account.Discord = $"{discord.Username} ({discord.DiscordId})";
+            account.Discord = discord.Username;
             x.Reply(200, true, null);
         }
 

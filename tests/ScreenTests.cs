@@ -1,0 +1,102 @@
+using System.Linq;
+using System.Windows.Forms;
+using Anonymous.FormsCrossCutting;
+using Anonymous.FormsCrossCutting.Helpers;
+using App;
+using App.Forms;
+using Bunifu.Framework.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The launcher's screens that reach the web API, opened and used as a user would.
+    /// </summary>
+    [Collection("Server")]
+    public class ScreenTests
+    {
+        private static bool HasAlert(Control form, System.Drawing.Color color) =>
+            Launcher.Find<RoundedPanel>(form, p => p.BackColor == color && p.Controls.OfType<Label>().Any()) != null;
+
+        [Fact]
+        public void GameDetailsShowTheGameAndItsProject()
+        {
+            using (var form = new GameDetailsForm("Gizemli Ada"))
+            {
+                form.Show();
+                Launcher.Pump(() => Launcher.Find<Label>(form, l => l.Text == "Lisans verenler: -") != null);
+                Assert.NotNull(Launcher.Find<Label>(form, l => l.Text == "Toplam indirme: 430"));
+                Assert.NotNull(Launcher.Find<Label>(form, l => l.Text == "Çeviri tamamlanma oranı: %64"));
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheVersionAndTheConfiguredSites()
+        {
+            using (var form = new AboutForm())
+            {
+                form.Show();
+                Launcher.Pump(() => Launcher.Find<LinkLabel>(form, l => l.Text == "https://youtube.example/ceviri") != null);
+                Assert.NotNull(Launcher.Find<Label>(form, l => l.Text == "Sürüm " + VersionInfo.ProductVersion));
+            }
+        }
+
+        [Fact]
+        public void DiscordLinkRefusesANonNumericIdAndLinksANumericOne()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync());
+            using (var form = new DiscordLinkForm())
+            {
+                form.Show();
+                var boxes = Launcher.Find<Panel>(form, p => p.Controls.OfType<BunifuMetroTextbox>().Any()).Controls.OfType<BunifuMetroTextbox>().ToList();
+                var linkButton = Launcher.Find<Button>(form, b => true);
+                boxes[0].Text = "oyuncu";
+                boxes[1].Text = "12ab";
+                linkButton.PerformClick();
+                Launcher.Pump(() => HasAlert(form, ThemeColors.Danger));
+                Assert.Null(ClientInfoGatherer.GetUser().DiscordInformation);
+
+                boxes[1].Text = "123456789012345678";
+                linkButton.PerformClick();
+                Launcher.Pump(() => ClientInfoGatherer.GetUser().DiscordInformation == "oyuncu");
+            }
+        }
+
+        [Fact]
+        public void ForgottenPasswordIsResetForAKnownMailOnly()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync());
+            foreach (var (mail, color) in new[] { (ClientInfoGatherer.GetMail(), ThemeColors.Success), ("nobody@example.com", ThemeColors.Danger) })
+                using (var form = new ChangePasswordForm2())
+                {
+                    form.Show();
+                    Launcher.Find<BunifuMetroTextbox>(form, b => true).Text = mail;
+                    Launcher.Find<Button>(form, b => true).PerformClick();
+                    Launcher.Pump(() => HasAlert(form, color));
+                }
+        }
+
+        [Fact]
+        public void StoreGrantsAFreeGameToTheSignedInUser()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync());
+            using (var host = new Form())
+            {
+                var content = new Panel();
+                host.Controls.Add(content);
+                host.Show();
+                GameListFilter.SetSearchBox(new BunifuMetroTextbox());
+                FormHost.SetContentPanel(content);
+                var store = new GameLibraryForm();
+                FormHost.ShowForm(store);
+                GameButton buyButton = null;
+                Launcher.Pump(() => (buyButton = Launcher.Find<GameButton>(store, b => b.GameName == "Örnek Macera" && b.Text == StringPool.GetString274())) != null);
+
+                buyButton.Visible = true;
+                buyButton.PerformClick();
+                Launcher.Pump(() => ClientInfoGatherer.GetUser().UserGames.Any(g => g.GameName == "Örnek Macera"));
+                Assert.NotSame(store, FormHost.GetCurrentForm());
+            }
+        }
+    }
+}
