@@ -58,7 +58,7 @@ namespace App.Forms
             if (!Visible)
                 return;
             cachingCheckbox.Checked = AppSettings.Default.IsCaching;
-            cacheSizeLabel.Text = "Önbellek boyutu: " + await ImageCache.GetCacheSizeAsync();
+            await ShowCacheSizeAsync();
         }
 
         private void CachingCheckbox_Click(object sender, EventArgs e)
@@ -70,6 +70,11 @@ namespace App.Forms
         private async void ClearButton_Click(object sender, EventArgs e)
         {
             ImageCache.ClearCache();
+            await ShowCacheSizeAsync();
+        }
+
+        private async System.Threading.Tasks.Task ShowCacheSizeAsync()
+        {
             cacheSizeLabel.Text = "Önbellek boyutu: " + await ImageCache.GetCacheSizeAsync();
         }
     }

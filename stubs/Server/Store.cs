@@ -35,8 +35,6 @@ namespace Server
 
     internal class Store
     {
-        private const string RemoverName = "GetString88";
-        private const string FileList = "translation-files.txt";
         private readonly string _launcherVersion;
         private byte[] _photo;
 
@@ -151,11 +149,11 @@ namespace Server
             var files = new Dictionary<string, byte[]>
             {
                 ["tr-TR.txt"] = System.Text.Encoding.UTF8.GetBytes(game.Name + " Türkçe çevirisi"),
-                [RemoverName] = tool
+                [Translation.Program.RemoverName] = tool
             };
             if (!game.ProcessName.IsNullOrEmptyOrWhiteSpace())
                 files[game.ProcessName] = tool;
-            files[FileList] = System.Text.Encoding.UTF8.GetBytes(string.Join("\n", files.Keys));
+            files[Translation.Program.FileList] = System.Text.Encoding.UTF8.GetBytes(string.Join("\n", files.Keys));
             using (var stream = new MemoryStream())
             {
                 using (var zip = new ZipArchive(stream, ZipArchiveMode.Create))

@@ -8,10 +8,10 @@ using System.Reflection;
 
 namespace Translation
 {
-    internal static class Program
+    public static class Program
     {
-        internal const string FileList = "translation-files.txt";
-        internal const string RemoverName = "GetString88";
+        public const string FileList = "translation-files.txt";
+        public const string RemoverName = "GetString88";
 
         private static int Main()
         {
