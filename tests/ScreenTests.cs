@@ -5,6 +5,7 @@ using Anonymous.FormsCrossCutting.Helpers;
 using App;
 using App.Forms;
 using Bunifu.Framework.UI;
+using Entity.Dtos;
 using Xunit;
 
 namespace Tests
@@ -96,6 +97,34 @@ namespace Tests
                 buyButton.PerformClick();
                 Launcher.Pump(() => ClientInfoGatherer.GetUser().UserGames.Any(g => g.GameName == "Örnek Macera"));
                 Assert.NotSame(store, FormHost.GetCurrentForm());
+            }
+        }
+
+        [Fact]
+        public void LibraryMovesAnAccountFromAnotherComputerToThisOne()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync(machineId: "AAAAAAAA-BBBB-CCCC-DDDD-EEEEEEEEEEEE-BFEBFBFF000906EA-SERIAL1"));
+            Launcher.Wait(() => ApiHelper<string>.Post(new RequestClientDto { GameName = "Gizemli Ada", PaymentCode = StringPool.GetString771() }, "api/requests", ClientInfoGatherer.GetToken()));
+            Launcher.Wait(() => ClientInfoGatherer.GetUpdateUserInfo());
+            using (var host = new Form())
+            {
+                var content = new Panel();
+                host.Controls.Add(content);
+                host.Show();
+                var searchBox = new BunifuMetroTextbox();
+                GameListFilter.SetSearchBox(searchBox);
+                FormHost.SetContentPanel(content);
+                var library = new LibraryForm();
+                FormHost.ShowForm(library);
+                GameButton moveButton = null;
+                Launcher.Pump(() => (moveButton = Launcher.Find<GameButton>(library, b => b.Text == StringPool.GetString317() && b.Visible)) != null);
+
+                moveButton.PerformClick();
+                Launcher.Pump(() => FormHost.GetCurrentForm() != library && searchBox.Enabled);
+                var reloaded = FormHost.GetCurrentForm();
+                Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetInfo());
+                Assert.NotNull(Launcher.Find<GameButton>(reloaded, b => b.GameName == "Gizemli Ada"));
+                Assert.False(Launcher.Find<GameButtonPanel>(reloaded, p => p.Name == StringPool.GetString328()).Visible);
             }
         }
     }

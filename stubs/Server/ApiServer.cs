@@ -157,7 +157,13 @@ namespace Server
                     x.Reply(200, true, null, sealedBody: true);
                     return;
                 case "POST GetString810":
+                    if (account.IsMacMoved)
+                    {
+                        x.Reply(400, false, null);
+                        return;
+                    }
                     account.MacAddress = Convert.ToBase64String(x.Read<Anonymous.FormsCrossCutting.Requests.ResetUser>(false).NewMac.ToByteArray());
+                    account.IsMacMoved = true;
                     x.Reply(200, true, null);
                     return;
                 case "PUT api/setup/":

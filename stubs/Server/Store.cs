@@ -19,6 +19,10 @@ namespace Server
         public string Email;
         public string PasswordHash;
         public string MacAddress;
+        /// <summary>
+        /// An account may be moved to a new computer once (GetString810); after that it may not.
+        /// </summary>
+        public bool IsMacMoved;
         public string Discord;
         public bool IsAgreedContract;
         public DateTime RegisterDate;
@@ -99,6 +103,7 @@ namespace Server
             {
                 Email = account.Email,
                 MACAddress = account.MacAddress,
+                CanAutoUpdateMAC = !account.IsMacMoved,
                 RegisterDate = account.RegisterDate,
                 IsAgreedContract = account.IsAgreedContract,
                 DiscordInformation = account.Discord,
