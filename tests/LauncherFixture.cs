@@ -53,9 +53,9 @@ namespace Tests
     {
         /// <summary>
         /// Registers a new user and signs in as the register and sign-in forms do; true when the
-        /// sign-in had to update the user's machine id.
+        /// sign-in had to update the user's machine id. A game given is taken before the sign-in ends.
         /// </summary>
-        internal static async Task<bool> SignInAsync(string password = "secret1", string machineId = null)
+        internal static async Task<bool> SignInAsync(string password = "secret1", string machineId = null, string game = null)
         {
             var mail = Guid.NewGuid().ToString("N").Substring(0, 12) + "@example.com";
             var registration = new RegisterRequestDTO { Email = mail, Password = password, Age = 20, IsAgreedContract = true, UserUnique = machineId ?? ClientInfoGatherer.GetUserUnique() };
@@ -63,6 +63,8 @@ namespace Tests
             var login = await ApiHelper<string>.Post(new LoginRequestDTO { Email = mail, Password = password, AppId = 1 }, "account/login", "");
             Assert.Equal(HttpStatusCode.OK, login.Item2);
             ClientInfoGatherer.SetUserInfo(mail, login.Item1.data);
+            if (game != null)
+                Assert.Equal(HttpStatusCode.OK, (await ApiHelper<string>.Post(new Entity.Dtos.RequestClientDto { GameName = game, PaymentCode = StringPool.GetString771() }, "api/requests", login.Item1.data)).Item2);
             var me = await UsersMeHelper.GetUsersMeAsync();
             Assert.Equal(HttpStatusCode.OK, me.Item2);
             return await ClientInfoGatherer.SetUserInfo(me.Item1.data, login.Item1.data);

@@ -37,7 +37,7 @@ namespace Tests
 
         [Theory]
         [InlineData("", "secret", "E-posta boş geçilemez.")]
-        [InlineData("a@b.co", "secret", "Geçersiz e-posta uzunluğu.")]
+        [InlineData("a@", "secret", "Geçersiz e-posta uzunluğu.")]
         [InlineData("not-an-address.com", "secret", "Geçersiz e-posta adresi.")]
         [InlineData("someone@example.com", "", "Şifre alanı boş geçilemez!")]
         [InlineData("someone@example.com", "ab", "Geçersiz şifre uzunluğu.")]
@@ -51,7 +51,7 @@ namespace Tests
         [Fact]
         public void LoginValidatorAcceptsAValidSignIn()
         {
-            Assert.True(new LoginValidator().Validate(new LoginRequestDTO { Email = "someone@example.com", Password = "secret" }).IsValid);
+            Assert.True(new LoginValidator().Validate(new LoginRequestDTO { Email = "ab@cd.com", Password = "secret" }).IsValid);
         }
 
         [Theory]
@@ -61,7 +61,7 @@ namespace Tests
         [InlineData(20, false, "Lütfen sözleşmeyi onaylayın!")]
         public void RegisterValidatorChecksAgeAndAgreement(int age, bool agreed, string message)
         {
-            var result = new RegisterValidator().Validate(new RegisterRequestDTO { Email = "someone@example.com", Password = "secret", Age = age, IsAgreedContract = agreed });
+            var result = new RegisterValidator().Validate(new RegisterRequestDTO { Email = "ab@cd.com", Password = "secret", Age = age, IsAgreedContract = agreed });
             Assert.Equal(new[] { message }, result.Errors.ConvertAll(e => e.ErrorMessage));
         }
 
@@ -70,7 +70,7 @@ namespace Tests
         {
             var validator = new ChangePasswordValidator();
             Assert.Equal("E-posta boş geçilemez.", validator.Validate(new Entity.Dtos.ChangePasswordRequestDTO()).Errors[0].ErrorMessage);
-            Assert.True(validator.Validate(new Entity.Dtos.ChangePasswordRequestDTO { Mail = "someone@example.com" }).IsValid);
+            Assert.True(validator.Validate(new Entity.Dtos.ChangePasswordRequestDTO { Mail = "ab@cd.com" }).IsValid);
         }
     }
 }

@@ -46,8 +46,11 @@ namespace Tests
         [Fact]
         public void SignInMovesAnOldMachineIdToThisMachine()
         {
-            Assert.True(Launcher.Wait(() => Launcher.SignInAsync(machineId: "AABBCCDDEEFF")));
+            Assert.True(Launcher.Wait(() => Launcher.SignInAsync(machineId: "AABBCCDDEEFF", game: "Gizemli Ada")));
             Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetInfo());
+            var userGame = ClientInfoGatherer.GetUser().UserGames.Single();
+            Assert.Equal(ClientInfoGatherer.GetUser().MACAddress, userGame.DownloadMAC);
+            Assert.Equal(3, userGame.State);
         }
 
         [Fact]
@@ -55,6 +58,9 @@ namespace Tests
         {
             Launcher.Wait(() => Launcher.SignInAsync());
             var token = ClientInfoGatherer.GetToken();
+            Launcher.Wait(() => ApiHelper<string>.Post(null, "api/auth/logout", token));
+            Launcher.Wait(() => ClientInfoGatherer.GetUpdateUserInfo());
+            Assert.NotNull(ClientInfoGatherer.GetUser());
             Launcher.Wait(() => ClientInfoGatherer.LogoutAsync());
             Assert.Null(ClientInfoGatherer.GetUser());
             Assert.Equal(HttpStatusCode.Unauthorized, Launcher.Wait(() => ApiHelper<MyUserDetailsClientDto>.Get("api/users/me", token, true)).Item2);
@@ -96,6 +102,12 @@ namespace Tests
 
             Assert.Equal(HttpStatusCode.OK, Login(mail, "secret2").Item2);
             Assert.Equal(HttpStatusCode.BadRequest, Login(mail, "secret1").Item2);
+
+            // Signed out, the mail given to the call seals the request and reads its answer.
+            Launcher.Wait(() => ClientInfoGatherer.LogoutAsync());
+            var token = Login(mail, "secret2").Item1.data;
+            var back = new ChangePasswordRequestDTO { AppId = 1, Mail = mail, NewPassword = "secret1", NewPasswordCheck = "secret1" };
+            Assert.True(Launcher.Wait(() => ApiHelper<string>.Post(back, StringPool.GetString744(), token, true, mail)).Item1.status);
         }
     }
 }

@@ -4,6 +4,7 @@
 // ManagementException, as WMI does.
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -38,7 +39,7 @@ namespace System.Management
         public IEnumerator GetEnumerator() => _properties.GetEnumerator();
     }
 
-    public class ManagementObject
+    public class ManagementObject : Component
     {
         internal ManagementObject(params (string Name, object Value)[] properties)
         {
@@ -50,7 +51,7 @@ namespace System.Management
         public object this[string propertyName] => Properties[propertyName].Value;
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -62,9 +63,13 @@ namespace System.Management
         public int Count => _objects.Count;
 
         public IEnumerator GetEnumerator() => _objects.GetEnumerator();
+
+        public void Dispose()
+        {
+        }
     }
 
-    public class ManagementClass
+    public class ManagementClass : Component
     {
         private readonly string _path;
 
@@ -76,7 +81,7 @@ namespace System.Management
         public ManagementObjectCollection GetInstances() => new ManagementObjectCollection(LocalMachine.Instances(_path));
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : Component
     {
         private readonly string _scope;
         private readonly string _query;

@@ -94,7 +94,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                     string responseContent = await response.Content.ReadAsStringAsync();
                         if (hasEncryption)
                         {
-                            responseContent = MyCryptoHelper.GetHashWithSpecificSalt(responseContent, ClientInfoGatherer.GetMail().ToLower());
+                            responseContent = MyCryptoHelper.GetHashWithSpecificSalt(responseContent, (email ?? ClientInfoGatherer.GetMail()).ToLower());
                         }
 
                         var obj = new JavaScriptSerializer().Deserialize<APIResponse<T>>(responseContent);

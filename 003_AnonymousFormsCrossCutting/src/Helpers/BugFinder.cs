@@ -9,14 +9,14 @@ namespace Anonymous.FormsCrossCutting.Helpers
         public static string Path { get; set; }
         public static void SetPath(string path)
         {
-            Path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            Path = path;
         }
 
         public static void WriteMessage(string file="error.txt")
         {
             try
             {
-                Path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+                Path = Path ?? Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 File.WriteAllText(System.IO.Path.Combine(Path, file), Message);
             }
             catch

@@ -120,11 +120,11 @@ namespace Anonymous.FormsCrossCutting.Helpers
                             //no descargo nada o si solo descargo con version vieja
                             if (string.IsNullOrEmpty(userGame.DownloadMAC))
                             {
-                                userGame.DownloadMAC = Convert.ToBase64String(GetInfo().ToByteArray());
+                                userGame.DownloadMAC = Convert.ToBase64String(GetUserUnique().ToByteArray());
                                 userGame.State = 3;
                             }else if (userGame.DownloadMAC.Equals(GetMacAddress()))
                             {
-                                userGame.DownloadMAC = Convert.ToBase64String(GetInfo().ToByteArray());
+                                userGame.DownloadMAC = Convert.ToBase64String(GetUserUnique().ToByteArray());
                                 userGame.State = 3;
                             }
                         }
@@ -175,10 +175,12 @@ namespace Anonymous.FormsCrossCutting.Helpers
 
         private static string SystemInfo(string key, string name)
         {
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from " + key);
+            using ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from " + key);
+            using ManagementObjectCollection shares = searcher.Get();
 
-            foreach (ManagementObject share in searcher.Get())
+            foreach (ManagementObject share in shares)
             {
+                using (share)
                 foreach (PropertyData PC in share.Properties)
                 {
                     if (PC.Name.Equals(name))
@@ -215,8 +217,8 @@ namespace Anonymous.FormsCrossCutting.Helpers
             string uuid = string.Empty;
             BugFinder.Message += "i\n";
             
-            ManagementClass c = new ManagementClass("Win32_ComputerSystemProduct");
-            ManagementObjectCollection moc = c.GetInstances();
+            using ManagementClass c = new ManagementClass("Win32_ComputerSystemProduct");
+            using ManagementObjectCollection moc = c.GetInstances();
             BugFinder.Message += "j\n";
             foreach (ManagementObject mo in moc)
             {

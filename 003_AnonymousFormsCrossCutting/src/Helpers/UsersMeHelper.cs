@@ -13,7 +13,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
         public static async Task<(APIResponse<MyUserDetailsClientDto>, HttpStatusCode)> GetUsersMeAsync()
         {
             _result = await ApiHelper<MyUserDetailsClientDto>.Get("api/users/me", ClientInfoGatherer.GetToken(), true);
-            ClientInfoGatherer.UpdateActiveUser(_result.Item1.data);
+            if (_result.Item1 != null) ClientInfoGatherer.UpdateActiveUser(_result.Item1.data);
             return _result;
         }
 

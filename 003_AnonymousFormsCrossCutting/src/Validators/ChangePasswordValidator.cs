@@ -11,7 +11,7 @@ namespace Anonymous.FormsCrossCutting.Validators
         {
             RuleFor(x => x.Mail).Cascade(CascadeMode.StopOnFirstFailure)
             .NotEmpty().WithMessage("E-posta boş geçilemez.")
-            .Length(13, 200).WithMessage("Geçersiz e-posta uzunluğu.")
+            .Length(3, 200).WithMessage("Geçersiz e-posta uzunluğu.")
             .EmailAddress().WithMessage("Geçersiz e-posta adresi.");
 
 

@@ -10,7 +10,7 @@ namespace Anonymous.FormsCrossCutting.Validators
         {
             RuleFor(x => x.Email).Cascade(CascadeMode.StopOnFirstFailure)
             .NotEmpty().WithMessage("E-posta boş geçilemez.")
-            .Length(13, 200).WithMessage("Geçersiz e-posta uzunluğu.")
+            .Length(3, 200).WithMessage("Geçersiz e-posta uzunluğu.")
             .EmailAddress().WithMessage("Geçersiz e-posta adresi.");
 
             RuleFor(x => x.Password).Cascade(CascadeMode.StopOnFirstFailure)
