@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Anonymous.FormsCrossCutting.Helpers;
 using Anonymous.FormsCrossCutting.Responses;
@@ -99,6 +100,19 @@ namespace Tests
             UserPanelController.RefreshUserPanel();
             Assert.True(signInButton.Visible);
             Assert.False(signedPanel.Visible);
+        }
+
+        [Fact]
+        public void AlertFromAnotherThreadShowsOnTheFormsThreadAndExpires()
+        {
+            using (var form = new Form())
+            {
+                form.Show();
+                var alerts = new AlertManager(form);
+                Launcher.Wait(() => Task.Run(() => alerts.ShowAlert("uyarı", ThemeColors.Info, 0)));
+                Assert.NotNull(Launcher.Find<Label>(form, l => l.Text == "uyarı"));
+                Launcher.Pump(() => Launcher.Find<Label>(form, l => l.Text == "uyarı") == null);
+            }
         }
 
         [Fact]

@@ -19,6 +19,27 @@ namespace Tests
         private static bool HasAlert(Control form, System.Drawing.Color color) =>
             Launcher.Find<RoundedPanel>(form, p => p.BackColor == color && p.Controls.OfType<Label>().Any()) != null;
 
+        /// <summary>
+        /// Shows the form in the main window's content panel, as the navigation does.
+        /// </summary>
+        private static Form Host(Form form, BunifuMetroTextbox searchBox = null)
+        {
+            var host = new Form();
+            var content = new Panel();
+            host.Controls.Add(content);
+            host.Show();
+            GameListFilter.SetSearchBox(searchBox ?? new BunifuMetroTextbox());
+            FormHost.SetContentPanel(content);
+            FormHost.ShowForm(form);
+            return host;
+        }
+
+        /// <summary>
+        /// Ends the signed-in user's session on the server only, as an expired session would.
+        /// </summary>
+        private static void EndSessionOnServer() =>
+            Launcher.Wait(() => ApiHelper<string>.Post(null, "api/auth/logout", ClientInfoGatherer.GetToken()));
+
         [Fact]
         public void GameDetailsShowTheGameAndItsProject()
         {
@@ -75,6 +96,61 @@ namespace Tests
                     Launcher.Find<Button>(form, b => true).PerformClick();
                     Launcher.Pump(() => HasAlert(form, color));
                 }
+        }
+
+        [Fact]
+        public void SignInWhoseAgreementIsNeverAcceptedEndsSignedOut()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync());
+            var mail = ClientInfoGatherer.GetMail();
+            Launcher.Wait(() => ClientInfoGatherer.LogoutAsync());
+            ButtonHighlighter.SetPendingButton(new Button());
+            var login = new LoginForm(null);
+            using (Host(login))
+            {
+                Launcher.Find<BunifuMetroTextbox>(login, b => b.Name == StringPool.GetString195()).Text = mail;
+                Launcher.Find<BunifuMetroTextbox>(login, b => b.Name == StringPool.GetString193()).Text = "secret1";
+                CaptchaGenerator.CreateImage(120, 40);
+                Launcher.Find<BunifuMetroTextbox>(login, b => b.Name == StringPool.GetString307()).Text = CaptchaGenerator.Code;
+                Launcher.Find<Button>(login, b => b.Name == StringPool.GetString119()).PerformClick();
+                Launcher.Pump(() => Launcher.Find<RoundedPanel>(login, p => p.Name == StringPool.GetString289()).Visible && ClientInfoGatherer.GetUser() != null);
+
+                var agree = Launcher.Find<Button>(login, b => b.Name == StringPool.GetString291());
+                for (var press = 0; press < 5; press++)
+                    agree.PerformClick();
+                Launcher.Pump(() => FormHost.GetCurrentForm() is DashboardForm);
+                Launcher.Pump(() => ClientInfoGatherer.GetUser() == null && ClientInfoGatherer.GetToken() == null);
+            }
+        }
+
+        [Fact]
+        public void PasswordChangeThatTheServerRefusesShowsAnError()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync());
+            EndSessionOnServer();
+            using (var form = new ChangePasswordForm())
+            {
+                form.Show();
+                Launcher.Find<BunifuMetroTextbox>(form, b => b.Name == StringPool.GetString193()).Text = "secret2";
+                Launcher.Find<BunifuMetroTextbox>(form, b => b.Name == StringPool.GetString191()).Text = "secret2";
+                Launcher.Find<Button>(form, b => b.Name == StringPool.GetString189()).PerformClick();
+                Launcher.Pump(() => HasAlert(form, ThemeColors.Danger));
+            }
+        }
+
+        [Fact]
+        public void LibraryWhoseListCannotBeLoadedOpensEmptyWithSearchOn()
+        {
+            Launcher.Wait(() => Launcher.SignInAsync());
+            EndSessionOnServer();
+            var searchBox = new BunifuMetroTextbox();
+            var library = new LibraryForm();
+            using (Host(library, searchBox))
+            {
+                Launcher.Pump(() => searchBox.Enabled);
+                Assert.False(Launcher.Find<PictureBox>(library, p => p.Name == StringPool.GetString37()).Visible);
+                Assert.True(Launcher.Find<Label>(library, l => l.Name == StringPool.GetString334()).Visible);
+            }
         }
 
         [Fact]

@@ -21,11 +21,16 @@ namespace App.Forms
 
         /// <summary>
         /// time is the number of one-second ticks to wait; the alert closes on the tick after that
-        /// count is exceeded. The panel is added through Invoke when the call comes from another
-        /// thread.
+        /// count is exceeded. A call from another thread is carried over to the container's thread
+        /// through Invoke, so the list, the panels and the timer live there.
         /// </summary>
         public void ShowAlert(string message, Color color, int time = 5)
         {
+            if (container.InvokeRequired)
+            {
+                container.Invoke(new MethodInvoker(() => ShowAlert(message, color, time)));
+                return;
+            }
             Alert aleart = new Alert(message, color, alerts.Count, container, time);
             aleart.DisplayTimer.Tick += OnDisplayTimerTick;
             aleart.DisplayTimer.Start();
@@ -57,10 +62,16 @@ namespace App.Forms
 
         /// <summary>
         /// Loading alert: ticks every 500 ms to animate its text and has no expiry, so it stays
-        /// until removed. The 500 ms interval is also what marks it as a loading alert.
+        /// until removed. The 500 ms interval is also what marks it as a loading alert. Like
+        /// ShowAlert, it runs on the container's thread.
         /// </summary>
         public void ShowTimedAlert(string message, Color color)
         {
+            if (container.InvokeRequired)
+            {
+                container.Invoke(new MethodInvoker(() => ShowTimedAlert(message, color)));
+                return;
+            }
             Alert aleart = new Alert(message, color, alerts.Count, container);
             aleart.AlertContainerPanel.BringToFront();
 

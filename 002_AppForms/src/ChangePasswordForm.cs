@@ -96,6 +96,10 @@ namespace App.Forms
                         {
                             ShowError(StringPool.GetString749());
                         }
+                        else
+                        {
+                            ShowError(StringPool.GetString750());
+                        }
                     }
                     catch
                     {

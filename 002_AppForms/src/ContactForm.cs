@@ -25,12 +25,12 @@ namespace App.Forms
 
         /// <summary>
         /// The format string is filled with a fixed value, the mail box text with a suffix
-        /// appended, and the message, then escaped and handed to the shell, which opens whatever
-        /// handles that URI. The subject box is not used.
+        /// appended, and the message, each of the last two escaped as a URI data string, and handed
+        /// to the shell, which opens whatever handles that URI. The subject box is not used.
         /// </summary>
         private void sendButton_click(object sender, EventArgs e)
         {
-            Process.Start(Uri.EscapeUriString(string.Format(StringPool.GetString242(), StringPool.GetString204(), textBoxMail.Text + StringPool.GetString243(), richTextBoxMessage.Text)));
+            Process.Start(string.Format(StringPool.GetString242(), StringPool.GetString204(), Uri.EscapeDataString(textBoxMail.Text + StringPool.GetString243()), Uri.EscapeDataString(richTextBoxMessage.Text)));
         }
 
         #region Window event methods

@@ -226,9 +226,9 @@ namespace App.Forms
         }
 
         /// <summary>
-        /// Each item is placed below the previous item's date label (its Y plus height plus 20 px).
-        /// Items must therefore be created in index order, with item index-1 already in
-        /// announcementList.
+        /// Each item is placed below the date label of the last item already in announcementList
+        /// (its Y plus height plus 20 px), so an item that fails to build does not stop the ones
+        /// after it.
         /// </summary>
         private void CreateAnnouncementsList(int index, AnnouncementDTO item)
         {
@@ -246,8 +246,8 @@ namespace App.Forms
                         AutoSize = true,
                         Font = new Font(StringPool.GetString68(), 11f),
                         ForeColor = Color.FromArgb(11, 212, 166),
-                        Location = new Point(5, index == 0 ? 10 : (announcementList[index - 1].DateLabel.Location.Y +
-                                                                   announcementList[index - 1].DateLabel.PreferredSize
+                        Location = new Point(5, announcementList.Count == 0 ? 10 : (announcementList[announcementList.Count - 1].DateLabel.Location.Y +
+                                                                   announcementList[announcementList.Count - 1].DateLabel.PreferredSize
                                                                        .Height + 20)),
                         Margin = new Padding(0),
                         MaximumSize = new Size(220, 0),
@@ -329,10 +329,12 @@ namespace App.Forms
                     return;
                 }
 
-                // Earlier detail labels are removed. The scroll synchronizer is replaced and the
-                // thumb (panel27) is moved back to the top, so a new item starts unscrolled.
+                // Earlier detail labels are disposed with their fonts and removed. The scroll
+                // synchronizer is replaced and the thumb (panel27) is moved back to the top, so a
+                // new item starts unscrolled.
                 if (panel25.Controls.Count > 0)
                 {
+                    panel25.Controls.Cast<Control>().ToList().ForEach(label => { label.Dispose(); label.Font.Dispose(); });
                     panel25.Controls.Clear();
                     _scrollbarHelper = null;
                     _scrollbarHelper = new ScrollSynchronizer(ButtonAction.verticalScrollbar);
@@ -475,7 +477,7 @@ namespace App.Forms
                 var i = 0;
                 foreach (var picture in TilePager.GetItems())
                 {
-                    if (games != null && games[i].Photos.Count == 0)
+                    if (games != null && (games[i].Photos?.Count ?? 0) == 0)
                     {
                         i++;
                         continue;
@@ -495,12 +497,12 @@ namespace App.Forms
         }
 
         /// <summary>
-        /// Clicks are ignored while timer3 is still animating, or when already on the last page, so
-        /// shifts cannot overlap.
+        /// Clicks are ignored while either slide (timer3 or timer4) is still animating, or when
+        /// already on the last page, so shifts cannot overlap.
         /// </summary>
         private void RightScrollButton_Click(object sender, EventArgs e)
         {
-            if (TilePager.IsAtLastPage() || timer3.Enabled) return;
+            if (TilePager.IsAtLastPage() || timer3.Enabled || timer4.Enabled) return;
             TilePager.ShiftForward();
             TilePager.ShowPage();
             timer3.Start();
@@ -523,11 +525,12 @@ namespace App.Forms
         }
 
         /// <summary>
-        /// Mirror of the right button: blocked while timer4 runs or when already on the first page.
+        /// Mirror of the right button: blocked while either timer runs or when already on the first
+        /// page.
         /// </summary>
         private void LeftScrollButton_Click(object sender, EventArgs e)
         {
-            if (TilePager.IsAtFirstPage() || timer4.Enabled) return;
+            if (TilePager.IsAtFirstPage() || timer3.Enabled || timer4.Enabled) return;
             TilePager.ShiftBack();
             TilePager.ShowPage();
             timer4.Start();

@@ -55,9 +55,9 @@ namespace App.Forms
                             using (var fileStream = new FileStream(filePath, FileMode.CreateNew))
                                 await response.Content.CopyToAsync(fileStream);
                         }
-                    // Image.FromFile keeps the file locked for as long as the image lives. These
-                    // images stay in LoadedPhotos for the whole session.
-                    bitmap = System.Drawing.Image.FromFile(filePath);
+                    // The image is read from the file's bytes, so the file is not kept locked while
+                    // the image lives. These images stay in LoadedPhotos for the whole session.
+                    bitmap = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(filePath)));
                     LoadedPhotos.Add(new ProfileRecord { Photo = bitmap, PhotoPath = fileName });
                 }
                 catch
@@ -104,8 +104,7 @@ namespace App.Forms
 
         public static void ClearCache()
         {
-            // Deletion is refused while caching is on. Loaded images hold their files open, so
-            // deleting them would fail.
+            // Deletion is refused while caching is on.
             if (!AppSettings.Default.IsCaching)
             {
                 string path = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, Resources.AnonymousClientFolderName);

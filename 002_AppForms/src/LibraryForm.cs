@@ -180,12 +180,12 @@ namespace App.Forms
 
         public async void ShowGames(List<MyGameListClientDto> games)
         {
-            GameListFilter.SetGameList(gameListResponse.Item1.data?.Where(x => !x.Name.Contains(StringPool.GetString765())).OrderBy(z => z.Name).ToList());
+            GameListFilter.SetGameList(gameListResponse.Item1?.data?.Where(x => !x.Name.Contains(StringPool.GetString765())).OrderBy(z => z.Name).ToList());
 
             contentPanel.Controls.Clear();
             gameCards = new List<GameCard>();
 
-            allGames = games.OrderBy(z => z.Name).ToList();
+            allGames = games?.OrderBy(z => z.Name).ToList() ?? new List<MyGameListClientDto>();
 
             if (allGames.Count > 0)
             {
@@ -262,6 +262,7 @@ namespace App.Forms
             catch
             {
                 alertManager.ShowAlert(StringPool.GetString806(), ThemeColors.Danger, 5);
+                isReady = true;
                 return;
             }
 
@@ -397,10 +398,12 @@ namespace App.Forms
         {
             try
             {
+                if (e.Error != null)
+                    throw e.Error;
                 string ExtractLocation = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, GameButtonBinder.Game.GameListClientDto.Name.ToLower().Replace(':', '-').Trim() + StringPool.GetString322());
                 string PATHDB = installPath;
 
-                var process = Process.Start(new ProcessStartInfo()
+                using var process = Process.Start(new ProcessStartInfo()
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
@@ -428,7 +431,8 @@ namespace App.Forms
                 p.FileName = Path.Combine(PATHDB, GameButtonBinder.Game.GameListClientDto.ProcessName != null ? GameButtonBinder.Game.GameListClientDto.ProcessName : StringPool.GetString68());
                 p.CreateNoWindow = true;
 
-                Process.Start(p)?.WaitForExit();
+                using var setup = Process.Start(p);
+                setup?.WaitForExit();
 
                 File.Delete(ExtractLocation);
 
@@ -444,35 +448,41 @@ namespace App.Forms
             }
             catch (Exception)
             {
+                alertManager.ShowAlert(StringPool.GetString798(), ThemeColors.Danger, 5);
+                progressCard.Visible = false;
+                isReady = true;
             }
         }
 
         private void InstallWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            progressCard.Visible = true;
-            progressStatusLabel.Text = StringPool.GetString321();
-            progressTextTimer.Start();
+            Invoke(new MethodInvoker(() =>
+            {
+                progressCard.Visible = true;
+                progressStatusLabel.Text = StringPool.GetString321();
+                progressTextTimer.Start();
+            }));
 
             string ExtractLocation = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, GameButtonBinder.Game.GameListClientDto.Name.ToLower().Replace(':', '-').Trim() + StringPool.GetString322());
             string PATHDB = installPath;
 
             ExtractArchive(ExtractLocation, PATHDB);
-            progressCard.Visible = false;
+            Invoke(new MethodInvoker(() => progressCard.Visible = false));
         }
 
         private void ExtractArchive(string location, string pathDb)
         {
-            progressBar.Value = 0;
+            Invoke(new MethodInvoker(() => progressBar.Value = 0));
             FastZip fastZip = new FastZip();
 
-            progressBar.Value = 10;
+            Invoke(new MethodInvoker(() => progressBar.Value = 10));
 
             if (isProtectedArchive)
                 fastZip.Password = StringPool.GetString323();
 
-            progressBar.Value = 30;
+            Invoke(new MethodInvoker(() => progressBar.Value = 30));
             fastZip.ExtractZip(location, pathDb, FastZip.Overwrite.Always, null, null, null, true, false);
-            progressBar.Value = 100;
+            Invoke(new MethodInvoker(() => progressBar.Value = 100));
         }
 
         private async void StartButton_Click(object sender, EventArgs e)
@@ -508,6 +518,8 @@ namespace App.Forms
             }
             catch
             {
+                alertManager.ShowAlert(StringPool.GetString807(), ThemeColors.Danger, 5);
+                isReady = true;
             }
         }
 
@@ -522,7 +534,7 @@ namespace App.Forms
 
             try
             {
-                var process = Process.Start(startInfo);
+                using var process = Process.Start(startInfo);
                 process?.WaitForExit();
                 if (process == null || !process.HasExited)
                 {
@@ -536,7 +548,7 @@ namespace App.Forms
                     alertManager.ShowAlert(StringPool.GetString773(), ThemeColors.Success, 5);
                     return true;
                 }
-                alertManager.ShowAlert(StringPool.GetString773(), ThemeColors.Success, 5);
+                alertManager.ShowAlert(StringPool.GetString807(), ThemeColors.Danger, 5);
                 return false;
             }
             catch
@@ -602,6 +614,7 @@ namespace App.Forms
             }
             catch
             {
+                installedGames = new List<GameEntry>();
             }
         }
 

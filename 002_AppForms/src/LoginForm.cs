@@ -331,8 +331,8 @@ namespace App.Forms
 
         private async void btnAgree_ClickAsync(object sender, EventArgs e)
         {
-            // Up to four presses act on the agreement; after that, each press goes straight to the
-            // dashboard without checking the box.
+            // Up to four presses act on the agreement; after that, a press signs the user out, since
+            // the agreement was never accepted, and goes to the dashboard.
             if (_counter <= 3)
             {
                 if (chbContractApproval.Checked)
@@ -353,6 +353,7 @@ namespace App.Forms
             }
             else
             {
+                await ClientInfoGatherer.LogoutAsync();
                 FormHost.ShowForm(DashboardForm.GetInstance());
                 ButtonHighlighter.ApplyPendingButton();
             }
@@ -423,6 +424,7 @@ namespace App.Forms
 
         private void PictureCaptcha_Click(object sender, EventArgs e)
         {
+            pbxLogo.Image?.Dispose();
             pbxLogo.Image = CaptchaGenerator.CreateImage(pbxLogo.Width, pbxLogo.Height);
         }
 

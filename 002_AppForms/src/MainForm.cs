@@ -20,6 +20,11 @@ namespace App.Forms
         private static MainForm _instance;
 
         /// <summary>
+        /// Counts the rebuilds of the search suggestions, so a rebuild can tell a newer one started.
+        /// </summary>
+        private int _panelsVersion;
+
+        /// <summary>
         /// Private, so GetInstance is the only way to get the window.
         /// </summary>
         private MainForm()
@@ -125,7 +130,8 @@ namespace App.Forms
         /// <summary>
         /// Queries WMI and shows the MainForm2 dialog unless one returned object meets the first
         /// name test and another meets the second name test. Both tests also require the same
-        /// second property to match. A ManagementException shows the same dialog.
+        /// second property to match. A ManagementException shows the same dialog. The query runs on
+        /// a pool thread; the dialog is shown on the window's own thread.
         /// </summary>
         private async Task RunSecurityChecksAsync()
         {
@@ -133,10 +139,11 @@ namespace App.Forms
             {
                 try
                 {
-                    var objquery = new ManagementObjectSearcher(StringPool.GetString732(), StringPool.GetString733());
+                    using var objquery = new ManagementObjectSearcher(StringPool.GetString732(), StringPool.GetString733());
+                    using var objects = objquery.Get();
                     var move = false;
                     var move2 = false;
-                    foreach (ManagementObject @object in objquery.Get())
+                    foreach (ManagementObject @object in objects)
                     {
                         if (@object[StringPool.GetString734()].ToString().Contains(StringPool.GetString735()) && @object[StringPool.GetString736()].ToString().Contains(StringPool.GetString737()))
                         {
@@ -147,17 +154,18 @@ namespace App.Forms
                         {
                             move2 = true;
                         }
+                        @object.Dispose();
                     }
 
                     // Both flags must be set. One match alone still shows the dialog.
                     if (!(move && move2))
                     {
-                        MainForm2.GetInstance().ShowDialog(GetInstance());
+                        Invoke(new MethodInvoker(() => MainForm2.GetInstance().ShowDialog(GetInstance())));
                     }
                 }
                 catch (ManagementException)
                 {
-                    MainForm2.GetInstance().ShowDialog(GetInstance());
+                    Invoke(new MethodInvoker(() => MainForm2.GetInstance().ShowDialog(GetInstance())));
                 }
             });
         }
@@ -601,10 +609,13 @@ namespace App.Forms
         /// <summary>
         /// Rebuilds the suggestion dropdown. Each game's Photos must contain an entry with IsMain,
         /// because First throws otherwise. Images load one after another and are awaited, so rows
-        /// appear in order.
+        /// appear in order. The old rows are disposed, and a rebuild that a newer one has overtaken
+        /// while its images load stops without adding rows.
         /// </summary>
         private async void MakePanels(List<MyGameListClientDto> result)
         {
+            var version = ++_panelsVersion;
+            DropDown.Controls.Cast<Control>().ToList().ForEach(control => control.Dispose());
             DropDown.Controls.Clear();
             if (result?.Count > 0)
             {
@@ -647,6 +658,11 @@ namespace App.Forms
                     panel.Controls.Add(rchText);
                     panel.Controls.Add(pictureBox);
 
+                    if (version != _panelsVersion)
+                    {
+                        panel.Dispose();
+                        return;
+                    }
                     DropDown.Controls.Add(panel);
                     i++;
                 }

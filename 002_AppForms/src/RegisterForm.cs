@@ -99,7 +99,7 @@ namespace App.Forms
                 {
                     var apiResponse = await ApiHelper<List<MyGameListClientDto>>.Get(StringPool.GetString767(), StringPool.GetString68(), false);
                     // Games whose name contains the filter string are dropped before use.
-                    temp = apiResponse.Item1.data.Where(x => !x.Name.Contains(StringPool.GetString765())).ToList();
+                    temp = apiResponse.Item1?.data?.Where(x => !x.Name.Contains(StringPool.GetString765())).ToList();
                     if (temp != null)
                         break;
                 }
@@ -282,6 +282,7 @@ namespace App.Forms
 
         private void RefreshCaptcha_Click(object sender, EventArgs e)
         {
+            captchaPictureBox.Image?.Dispose();
             captchaPictureBox.Image = CaptchaGenerator.CreateImage(captchaPictureBox.Width, captchaPictureBox.Height);
         }
 

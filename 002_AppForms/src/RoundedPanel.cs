@@ -18,7 +18,8 @@ namespace App.Forms
             {
                 __thickness = value;
                 // A new Pen is made on every set of Thickness or BorderColor, and the previous one
-                // is not disposed.
+                // is disposed.
+                __pen?.Dispose();
                 __pen = new Pen(_BorderColor, Thickness);
                 Invalidate();
             }
@@ -33,6 +34,7 @@ namespace App.Forms
             set
             {
                 _BorderColor = value;
+                __pen?.Dispose();
                 __pen = new Pen(_BorderColor, Thickness);
                 Invalidate();
             }
@@ -89,7 +91,7 @@ namespace App.Forms
         private void __CreateRegion(PaintEventArgs e)
         {
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            GraphicsPath formPath = new GraphicsPath();
+            using GraphicsPath formPath = new GraphicsPath();
             formPath.StartFigure();
 
             formPath.AddArc(__RectTopLeft(Radius), 180, 90);
@@ -119,9 +121,9 @@ namespace App.Forms
                 180, 90);
 
             // Offsets of -1 pull the right and bottom arcs inside the region so the 1 px pen line
-            // is not clipped away.
+            // is not clipped away; the top arcs start at 0.
             graph.DrawArc(__pen,
-                new Rectangle(Width - Radius - 1, -1,
+                new Rectangle(Width - Radius - 1, 0,
                 Radius, Radius),
                 270, 90);
 
