@@ -55,6 +55,21 @@ namespace Tests
             var order = Assert.Single(result.Orders);
             Assert.Equal("o-1", order.ReferenceCode);
             Assert.Equal(new DateTime(1970, 1, 2, 0, 0, 0, DateTimeKind.Utc), order.OrderDate.ToUniversalTime());
+
+            var missing = _service.RetrieveSubscription("conv-1", "sub-unknown");
+            Assert.False(missing.Status);
+            Assert.Null(missing.SubscriptionInitializeResponse);
+        }
+
+        [Fact]
+        public void CheckoutFormLeadsToTheActiveSubscriptionOnItsPlan()
+        {
+            Gateway.CheckoutForms.Add(new CheckoutForm { Token = "token-1", PaymentStatus = "success", PaymentItems = new List<PaymentItem> { new PaymentItem { ItemId = "plan" } } });
+            Gateway.Subscriptions.Add(new SubscriptionData { ReferenceCode = "pending", PricingPlanReferenceCode = "plan", SubscriptionStatus = "PENDING", SubscriptionOrders = new List<SubscriptionOrder>() });
+            Assert.Null(_service.RetrieveSubscriptionFromCheckoutForm("conv-1", "token-1"));
+
+            Gateway.Subscriptions.Add(new SubscriptionData { ReferenceCode = "active", PricingPlanReferenceCode = "plan", SubscriptionStatus = "ACTIVE", SubscriptionOrders = new List<SubscriptionOrder>() });
+            Assert.Equal("active", _service.RetrieveSubscriptionFromCheckoutForm("conv-1", "token-1").SubscriptionInitializeResponse.ReferenceCode);
         }
 
         [Fact]

@@ -236,6 +236,9 @@ public class IyziPaymentService : IIyziPaymentService
         var subscriptionResource =
             Iyzipay.Model.V2.Subscription.Subscription.Retrieve(request, _options);
         var result = GetResponseDtoFromIyziResponse(subscriptionResource);
+        // A failed retrieve carries no data; its status DTO is returned as it is.
+        if (subscriptionResource.Data is null)
+            return result;
         result.SubscriptionInitializeResponse = new SubscriptionInitializeResponse
         {
             PricingPlanReferenceCode = subscriptionResource.Data.PricingPlanReferenceCode,
@@ -289,8 +292,10 @@ public class IyziPaymentService : IIyziPaymentService
         };
 
         var subsItems = Iyzipay.Model.V2.Subscription.Subscription.Search(requestSubs, _options);
-        // If no active subscription matches, subsItem is null and reading ReferenceCode throws.
-        var subsItem = subsItems.Data.Items.FirstOrDefault();
+        // A failed search, or no active subscription on the plan, leaves nothing to retrieve.
+        var subsItem = subsItems.Data?.Items?.FirstOrDefault();
+        if (subsItem is null)
+            return null;
 
         return RetrieveSubscription(conversationId, subsItem.ReferenceCode);
     }
@@ -331,6 +336,9 @@ public class IyziPaymentService : IIyziPaymentService
             new Iyzipay.Request.V2.Subscription.SearchSubscriptionRequest { ParentReferenceCode = parentReferenceCode },
             _options);
         var result = GetResponseDtoFromIyziResponse(subsItems);
+        // A failed search carries no data; its status DTO is returned as it is.
+        if (subsItems.Data is null)
+            return result;
         // Picks the first subscription in the chain that is not UPGRADED, compared
         // case-insensitively; First throws when all are upgraded or none exist.
         var subsItem = subsItems.Data.Items.First(x =>
