@@ -157,15 +157,9 @@ namespace Tests
         public void StoreGrantsAFreeGameToTheSignedInUser()
         {
             Launcher.Wait(() => Launcher.SignInAsync());
-            using (var host = new Form())
+            var store = new GameLibraryForm();
+            using (Host(store))
             {
-                var content = new Panel();
-                host.Controls.Add(content);
-                host.Show();
-                GameListFilter.SetSearchBox(new BunifuMetroTextbox());
-                FormHost.SetContentPanel(content);
-                var store = new GameLibraryForm();
-                FormHost.ShowForm(store);
                 GameButton buyButton = null;
                 Launcher.Pump(() => (buyButton = Launcher.Find<GameButton>(store, b => b.GameName == "Örnek Macera" && b.Text == StringPool.GetString274())) != null);
 
@@ -182,16 +176,10 @@ namespace Tests
             Launcher.Wait(() => Launcher.SignInAsync(machineId: "AAAAAAAA-BBBB-CCCC-DDDD-EEEEEEEEEEEE-BFEBFBFF000906EA-SERIAL1"));
             Launcher.Wait(() => ApiHelper<string>.Post(new RequestClientDto { GameName = "Gizemli Ada", PaymentCode = StringPool.GetString771() }, "api/requests", ClientInfoGatherer.GetToken()));
             Launcher.Wait(() => ClientInfoGatherer.GetUpdateUserInfo());
-            using (var host = new Form())
+            var searchBox = new BunifuMetroTextbox();
+            var library = new LibraryForm();
+            using (Host(library, searchBox))
             {
-                var content = new Panel();
-                host.Controls.Add(content);
-                host.Show();
-                var searchBox = new BunifuMetroTextbox();
-                GameListFilter.SetSearchBox(searchBox);
-                FormHost.SetContentPanel(content);
-                var library = new LibraryForm();
-                FormHost.ShowForm(library);
                 GameButton moveButton = null;
                 Launcher.Pump(() => (moveButton = Launcher.Find<GameButton>(library, b => b.Text == StringPool.GetString317() && b.Visible)) != null);
 

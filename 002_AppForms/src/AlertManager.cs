@@ -40,17 +40,7 @@ namespace App.Forms
             aleart.AlertContainerPanel.BringToFront();
 
             alerts.Add(aleart);
-            if (container.InvokeRequired)
-            {
-                container.Invoke(new MethodInvoker(delegate
-                {
-                    container.Controls.Add(aleart.AlertContainerPanel);
-                }));
-            }
-            else
-            {
-                container.Controls.Add(aleart.AlertContainerPanel);
-            }
+            container.Controls.Add(aleart.AlertContainerPanel);
             aleart.AlertContainerPanel.BringToFront();
 
             // A danger or success result replaces the first pending loading alert.
