@@ -6,7 +6,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build Launcher.sln -c Release -nologo -v q
 port=${PORT:-5080}
-bin="$PWD/002_AppForms/bin/Release/net48"
+bin="$PWD/AppForms/bin/Release/net48"
 cat > "$bin/Launcher.local.config" <<CONFIG
 <appSettings>
   <add key="ApiBaseUrl" value="http://127.0.0.1:$port/" />
