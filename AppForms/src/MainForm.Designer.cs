@@ -51,14 +51,14 @@ namespace App.Forms
             this.btnAnasayfa = new System.Windows.Forms.Button();
             this.MainPanel = new System.Windows.Forms.Panel();
             this.DropDown = new Bunifu.Framework.UI.BunifuGradientPanel();
-            this.DropDownBody2 = new System.Windows.Forms.Panel();
+            this.UserMenu = new System.Windows.Forms.Panel();
             this.label8 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
-            this.DropDownBody = new System.Windows.Forms.Panel();
+            this.TitleBar = new System.Windows.Forms.Panel();
             this.btnSss = new System.Windows.Forms.Button();
             this.btnGeribildirim = new System.Windows.Forms.Button();
             this.btnIletisim = new System.Windows.Forms.Button();
@@ -66,13 +66,13 @@ namespace App.Forms
             this.btnSosyal = new System.Windows.Forms.Button();
             this.btnküçültt = new System.Windows.Forms.Button();
             this.btnKapat = new System.Windows.Forms.Button();
-            this.ctrlPanel1 = new Bunifu.Framework.UI.BunifuElipse(this.components);
+            this.bunifuElipse1 = new Bunifu.Framework.UI.BunifuElipse(this.components);
             this.NavigateBar.SuspendLayout();
             this.pUyelik.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize) (this.pictureBox7)).BeginInit();
             this.MainPanel.SuspendLayout();
-            this.DropDownBody2.SuspendLayout();
-            this.DropDownBody.SuspendLayout();
+            this.UserMenu.SuspendLayout();
+            this.TitleBar.SuspendLayout();
             this.SuspendLayout();
             // 
             // Header
@@ -136,7 +136,7 @@ namespace App.Forms
             this.settings_buton.Name = StringPool.GetString109();
             this.settings_buton.Size = new System.Drawing.Size(22, 22);
             this.settings_buton.TabIndex = 12;
-            this.settings_buton.Click += new System.EventHandler(this.btnListUpdate_Click);
+            this.settings_buton.Click += new System.EventHandler(this.settings_buton_Click);
             this.settings_buton.MouseEnter += new System.EventHandler(this.settings_buton_MouseEnter);
             this.settings_buton.MouseLeave += new System.EventHandler(this.settings_buton_MouseLeave);
             // 
@@ -161,7 +161,7 @@ namespace App.Forms
             this.btnUyelik.Size = new System.Drawing.Size(115, 55);
             this.btnUyelik.TabIndex = 10;
             this.btnUyelik.UseVisualStyleBackColor = true;
-            this.btnUyelik.Click += new System.EventHandler(this.btnUyelik3_Click);
+            this.btnUyelik.Click += new System.EventHandler(this.btnUyelik_Click);
             this.btnUyelik.MouseEnter += new System.EventHandler(this.pUyelik_MouseEnter);
             this.btnUyelik.MouseLeave += new System.EventHandler(this.pUyelik_MouseLeave);
             // 
@@ -190,9 +190,9 @@ namespace App.Forms
             this.lbl_User.Size = new System.Drawing.Size(95, 55);
             this.lbl_User.TabIndex = 12;
             this.lbl_User.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lbl_User.Click += new System.EventHandler(this.lbl_DropDown_Click);
-            this.lbl_User.MouseEnter += new System.EventHandler(this.btnKullanici_MouseEnter);
-            this.lbl_User.MouseLeave += new System.EventHandler(this.btnKullanici_MouseLeave);
+            this.lbl_User.Click += new System.EventHandler(this.lbl_User_Click);
+            this.lbl_User.MouseEnter += new System.EventHandler(this.lbl_User_MouseEnter);
+            this.lbl_User.MouseLeave += new System.EventHandler(this.lbl_User_MouseLeave);
             // 
             // btnDach
             // 
@@ -219,9 +219,9 @@ namespace App.Forms
             this.pnlAccount.Name = StringPool.GetString117();
             this.pnlAccount.Size = new System.Drawing.Size(40, 35);
             this.pnlAccount.TabIndex = 0;
-            this.pnlAccount.Click += new System.EventHandler(this.pDach_Click);
-            this.pnlAccount.MouseEnter += new System.EventHandler(this.pDach_MouseEnter);
-            this.pnlAccount.MouseLeave += new System.EventHandler(this.pDach_MouseLeave);
+            this.pnlAccount.Click += new System.EventHandler(this.pnlAccount_Click);
+            this.pnlAccount.MouseEnter += new System.EventHandler(this.pnlAccount_MouseEnter);
+            this.pnlAccount.MouseLeave += new System.EventHandler(this.pnlAccount_MouseLeave);
             // 
             // btnGiris
             // 
@@ -245,7 +245,7 @@ namespace App.Forms
             this.btnGiris.TabIndex = 11;
             this.btnGiris.UseVisualStyleBackColor = false;
             this.btnGiris.Visible = false;
-            this.btnGiris.Click += new System.EventHandler(this.btnGiris22_Click);
+            this.btnGiris.Click += new System.EventHandler(this.btnGiris_Click);
             this.btnGiris.MouseEnter += new System.EventHandler(this.btnGiris_MouseEnter);
             this.btnGiris.MouseLeave += new System.EventHandler(this.btnGiris_MouseLeave);
             // 
@@ -280,7 +280,7 @@ namespace App.Forms
             this.btnCeviri.Size = new System.Drawing.Size(150, 55);
             this.btnCeviri.TabIndex = 9;
             this.btnCeviri.UseVisualStyleBackColor = true;
-            this.btnCeviri.Click += new System.EventHandler(this.btnCeviri2_Click);
+            this.btnCeviri.Click += new System.EventHandler(this.btnCeviri_Click);
             this.btnCeviri.MouseEnter += new System.EventHandler(this.btnCeviri_MouseEnter);
             this.btnCeviri.MouseLeave += new System.EventHandler(this.btnCeviri_MouseLeave);
             // 
@@ -305,15 +305,15 @@ namespace App.Forms
             this.btnAnasayfa.Size = new System.Drawing.Size(150, 55);
             this.btnAnasayfa.TabIndex = 8;
             this.btnAnasayfa.UseVisualStyleBackColor = true;
-            this.btnAnasayfa.Click += new System.EventHandler(this.btnAnasayfa1_Click);
-            this.btnAnasayfa.MouseEnter += new System.EventHandler(this.btnAnasayfa_MouseEnter1);
-            this.btnAnasayfa.MouseLeave += new System.EventHandler(this.btnAnasayfa_MouseLeave1);
+            this.btnAnasayfa.Click += new System.EventHandler(this.btnAnasayfa_Click);
+            this.btnAnasayfa.MouseEnter += new System.EventHandler(this.btnAnasayfa_MouseEnter);
+            this.btnAnasayfa.MouseLeave += new System.EventHandler(this.btnAnasayfa_MouseLeave);
             // 
             // MainPanel
             // 
             this.MainPanel.BackColor = System.Drawing.Color.Transparent;
             this.MainPanel.Controls.Add(this.DropDown);
-            this.MainPanel.Controls.Add(this.DropDownBody2);
+            this.MainPanel.Controls.Add(this.UserMenu);
             this.MainPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.MainPanel.Location = new System.Drawing.Point(0, 100);
             this.MainPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -338,21 +338,21 @@ namespace App.Forms
             this.DropDown.Visible = false;
             this.DropDown.MouseLeave += new System.EventHandler(this.ItemChoicedPanel_MouseLeave);
             // 
-            // DropDownBody2
+            // UserMenu
             // 
-            this.DropDownBody2.BackColor = System.Drawing.Color.FromArgb(20, 20, 20);
-            this.DropDownBody2.Controls.Add(this.label8);
-            this.DropDownBody2.Controls.Add(this.label7);
-            this.DropDownBody2.Controls.Add(this.label9);
-            this.DropDownBody2.Controls.Add(this.label10);
-            this.DropDownBody2.Controls.Add(this.label11);
-            this.DropDownBody2.Controls.Add(this.label1);
-            this.DropDownBody2.Location = new System.Drawing.Point(1085, 0);
-            this.DropDownBody2.Margin = new System.Windows.Forms.Padding(0);
-            this.DropDownBody2.Name = StringPool.GetString128();
-            this.DropDownBody2.Size = new System.Drawing.Size(145, 200);
-            this.DropDownBody2.TabIndex = 0;
-            this.DropDownBody2.Visible = false;
+            this.UserMenu.BackColor = System.Drawing.Color.FromArgb(20, 20, 20);
+            this.UserMenu.Controls.Add(this.label8);
+            this.UserMenu.Controls.Add(this.label7);
+            this.UserMenu.Controls.Add(this.label9);
+            this.UserMenu.Controls.Add(this.label10);
+            this.UserMenu.Controls.Add(this.label11);
+            this.UserMenu.Controls.Add(this.label1);
+            this.UserMenu.Location = new System.Drawing.Point(1085, 0);
+            this.UserMenu.Margin = new System.Windows.Forms.Padding(0);
+            this.UserMenu.Name = StringPool.GetString128();
+            this.UserMenu.Size = new System.Drawing.Size(145, 200);
+            this.UserMenu.TabIndex = 0;
+            this.UserMenu.Visible = false;
             // 
             // label8
             // 
@@ -383,8 +383,8 @@ namespace App.Forms
             this.label7.Text = StringPool.GetString130();
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label7.Click += new System.EventHandler(this.lbl_FreeMode_Click);
-            this.label7.MouseEnter += new System.EventHandler(this.littexthover_MouseEnter);
-            this.label7.MouseLeave += new System.EventHandler(this.littexthover_MouseLeave);
+            this.label7.MouseEnter += new System.EventHandler(this.menuLabel_MouseEnter);
+            this.label7.MouseLeave += new System.EventHandler(this.menuLabel_MouseLeave);
             // 
             // label9
             // 
@@ -402,8 +402,8 @@ namespace App.Forms
             this.label9.Text = StringPool.GetString134();
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label9.Click += new System.EventHandler(this.lbl_Tutorial_Click);
-            this.label9.MouseEnter += new System.EventHandler(this.littexthover_MouseEnter);
-            this.label9.MouseLeave += new System.EventHandler(this.littexthover_MouseLeave);
+            this.label9.MouseEnter += new System.EventHandler(this.menuLabel_MouseEnter);
+            this.label9.MouseLeave += new System.EventHandler(this.menuLabel_MouseLeave);
             // 
             // label10
             // 
@@ -419,9 +419,9 @@ namespace App.Forms
             this.label10.TabIndex = 17;
             this.label10.Text = StringPool.GetString135();
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label10.Click += new System.EventHandler(this.Settings_Click);
-            this.label10.MouseEnter += new System.EventHandler(this.littexthover_MouseEnter);
-            this.label10.MouseLeave += new System.EventHandler(this.littexthover_MouseLeave);
+            this.label10.Click += new System.EventHandler(this.lbl_Logout_Click);
+            this.label10.MouseEnter += new System.EventHandler(this.menuLabel_MouseEnter);
+            this.label10.MouseLeave += new System.EventHandler(this.menuLabel_MouseLeave);
             // 
             // label11
             // 
@@ -439,8 +439,8 @@ namespace App.Forms
             this.label11.Text = StringPool.GetString137();
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label11.Click += new System.EventHandler(this.lbl_Library_Click);
-            this.label11.MouseEnter += new System.EventHandler(this.littexthover_MouseEnter);
-            this.label11.MouseLeave += new System.EventHandler(this.littexthover_MouseLeave);
+            this.label11.MouseEnter += new System.EventHandler(this.menuLabel_MouseEnter);
+            this.label11.MouseLeave += new System.EventHandler(this.menuLabel_MouseLeave);
             // 
             // label1
             // 
@@ -457,28 +457,28 @@ namespace App.Forms
             this.label1.TabIndex = 13;
             this.label1.Text = StringPool.GetString139();
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.label1.Click += new System.EventHandler(this.btnCikis_Click);
-            this.label1.MouseEnter += new System.EventHandler(this.littexthover_MouseEnter);
-            this.label1.MouseLeave += new System.EventHandler(this.littexthover_MouseLeave);
+            this.label1.Click += new System.EventHandler(this.lbl_ChangePassword_Click);
+            this.label1.MouseEnter += new System.EventHandler(this.menuLabel_MouseEnter);
+            this.label1.MouseLeave += new System.EventHandler(this.menuLabel_MouseLeave);
             // 
-            // DropDownBody
+            // TitleBar
             // 
-            this.DropDownBody.BackColor = System.Drawing.Color.Transparent;
-            this.DropDownBody.Controls.Add(this.btnSss);
-            this.DropDownBody.Controls.Add(this.btnGeribildirim);
-            this.DropDownBody.Controls.Add(this.btnIletisim);
-            this.DropDownBody.Controls.Add(this.btnHakkimizda);
-            this.DropDownBody.Controls.Add(this.btnSosyal);
-            this.DropDownBody.Controls.Add(this.btnküçültt);
-            this.DropDownBody.Controls.Add(this.btnKapat);
-            this.DropDownBody.Location = new System.Drawing.Point(0, 0);
-            this.DropDownBody.Margin = new System.Windows.Forms.Padding(0);
-            this.DropDownBody.Name = StringPool.GetString141();
-            this.DropDownBody.Size = new System.Drawing.Size(1240, 45);
-            this.DropDownBody.TabIndex = 3;
-            this.DropDownBody.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tClose_MouseMove);
-            this.DropDownBody.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tClose_MouseLeave);
-            this.DropDownBody.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tClose_MouseUp);
+            this.TitleBar.BackColor = System.Drawing.Color.Transparent;
+            this.TitleBar.Controls.Add(this.btnSss);
+            this.TitleBar.Controls.Add(this.btnGeribildirim);
+            this.TitleBar.Controls.Add(this.btnIletisim);
+            this.TitleBar.Controls.Add(this.btnHakkimizda);
+            this.TitleBar.Controls.Add(this.btnSosyal);
+            this.TitleBar.Controls.Add(this.btnküçültt);
+            this.TitleBar.Controls.Add(this.btnKapat);
+            this.TitleBar.Location = new System.Drawing.Point(0, 0);
+            this.TitleBar.Margin = new System.Windows.Forms.Padding(0);
+            this.TitleBar.Name = StringPool.GetString141();
+            this.TitleBar.Size = new System.Drawing.Size(1240, 45);
+            this.TitleBar.TabIndex = 3;
+            this.TitleBar.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TitleBar_MouseDown);
+            this.TitleBar.MouseMove += new System.Windows.Forms.MouseEventHandler(this.TitleBar_MouseMove);
+            this.TitleBar.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TitleBar_MouseUp);
             // 
             // btnSss
             // 
@@ -500,7 +500,7 @@ namespace App.Forms
             this.btnSss.Size = new System.Drawing.Size(80, 45);
             this.btnSss.TabIndex = 4;
             this.btnSss.UseVisualStyleBackColor = true;
-            this.btnSss.Click += new System.EventHandler(this.btnSss4_Click);
+            this.btnSss.Click += new System.EventHandler(this.btnSss_Click);
             this.btnSss.MouseEnter += new System.EventHandler(this.btnSss_MouseEnter);
             this.btnSss.MouseLeave += new System.EventHandler(this.btnSss_MouseLeave);
             // 
@@ -617,8 +617,8 @@ namespace App.Forms
             this.btnküçültt.TabIndex = 1;
             this.btnküçültt.UseVisualStyleBackColor = true;
             this.btnküçültt.Click += new System.EventHandler(this.btnküçültt_Click);
-            this.btnküçültt.MouseEnter += new System.EventHandler(this.button2_MouseEnter);
-            this.btnküçültt.MouseLeave += new System.EventHandler(this.button2_MouseLeave);
+            this.btnküçültt.MouseEnter += new System.EventHandler(this.btnküçültt_MouseEnter);
+            this.btnküçültt.MouseLeave += new System.EventHandler(this.btnküçültt_MouseLeave);
             // 
             // btnKapat
             // 
@@ -640,10 +640,10 @@ namespace App.Forms
             this.btnKapat.MouseEnter += new System.EventHandler(this.btnKapat_MouseEnter);
             this.btnKapat.MouseLeave += new System.EventHandler(this.btnKapat_MouseLeave);
             // 
-            // ctrlPanel1
+            // bunifuElipse1
             // 
-            this.ctrlPanel1.ElipseRadius = 5;
-            this.ctrlPanel1.TargetControl = this;
+            this.bunifuElipse1.ElipseRadius = 5;
+            this.bunifuElipse1.TargetControl = this;
             // 
             // MainForm
             // 
@@ -654,7 +654,7 @@ namespace App.Forms
             this.ClientSize = new System.Drawing.Size(1240, 768);
             this.Controls.Add(this.NavigateBar);
             this.Controls.Add(this.Header);
-            this.Controls.Add(this.DropDownBody);
+            this.Controls.Add(this.TitleBar);
             this.Controls.Add(this.MainPanel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon) (resources.GetObject(StringPool.GetString99())));
@@ -663,13 +663,13 @@ namespace App.Forms
             this.Name = StringPool.GetString156();
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = StringPool.GetString157();
-            this.Load += new System.EventHandler(this.Form3_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.NavigateBar.ResumeLayout(false);
             this.pUyelik.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize) (this.pictureBox7)).EndInit();
             this.MainPanel.ResumeLayout(false);
-            this.DropDownBody2.ResumeLayout(false);
-            this.DropDownBody.ResumeLayout(false);
+            this.UserMenu.ResumeLayout(false);
+            this.TitleBar.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -678,7 +678,7 @@ namespace App.Forms
         private Panel Header;
         private Panel NavigateBar;
         private Panel MainPanel;
-        private Panel DropDownBody;
+        private Panel TitleBar;
         private Button btnküçültt;
         private Button btnKapat;
         private Button btnSss;
@@ -690,14 +690,14 @@ namespace App.Forms
         private Button btnCeviri;
         private PictureBox pictureBox7;
         private Button btnGiris;
-        private Panel DropDownBody2;
+        private Panel UserMenu;
         private Label label1;
         private Label label10;
         private Label label11;
         private Panel pUyelik;
         private Label lbl_User;
         private Panel pnlAccount;
-        private BunifuElipse ctrlPanel1;
+        private BunifuElipse bunifuElipse1;
         private Button btnUyelik;
         private Label label9;
         private Panel btnDach;

@@ -54,7 +54,7 @@ namespace App.Forms
         }
 
         /// <summary>
-        /// Undoes the hiding done in Form3_Load. It needs GetInstance to have run first, because
+        /// Undoes the hiding done in MainForm_Load. It needs GetInstance to have run first, because
         /// _instance is read without a null check.
         /// </summary>
         public static void ShowNavigationButtons()
@@ -77,17 +77,17 @@ namespace App.Forms
         /// Load handler. Every navigation control is hidden here until ShowNavigationButtons is
         /// called.
         /// </summary>
-        private void Form3_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             // The search box has to be registered with GameListFilter before any text change
             // reaches txt_MyGames_OnValueChanged.
             GameListFilter.SetSearchBox(txt_MyGames);
-            ctrlPanel1.ApplyElipse(DropDownBody2, 15);
-            ctrlPanel1.ApplyElipse(DropDown, 5);
+            bunifuElipse1.ApplyElipse(UserMenu, 15);
+            bunifuElipse1.ApplyElipse(DropDown, 5);
 
             // The panels are handed to UserPanelController before the refresh, since the refresh
             // and ToggleMenu work on these controls.
-            UserPanelController.SetPanels(pUyelik, btnGiris, DropDownBody2);
+            UserPanelController.SetPanels(pUyelik, btnGiris, UserMenu);
 
             UserPanelController.RefreshUserPanel();
 
@@ -171,10 +171,10 @@ namespace App.Forms
         }
 
         /// <summary>
-        /// Wired to MouseDown of the top bar (DropDownBody). It stores the press point inside the
+        /// Wired to MouseDown of the title bar. It stores the press point inside the
         /// bar and starts the drag.
         /// </summary>
-        private void tClose_MouseMove(object sender, MouseEventArgs e)
+        private void TitleBar_MouseDown(object sender, MouseEventArgs e)
         {
             DragState.IsMoving = true;
             DragState.MoveX = e.X;
@@ -186,7 +186,7 @@ namespace App.Forms
         /// under the cursor. For example, a press at (100, 20) with the cursor at screen (600, 300)
         /// puts the window at (500, 280).
         /// </summary>
-        private void tClose_MouseLeave(object sender, MouseEventArgs e)
+        private void TitleBar_MouseMove(object sender, MouseEventArgs e)
         {
             if (DragState.IsMoving)
             {
@@ -197,7 +197,7 @@ namespace App.Forms
         /// <summary>
         /// Ends the drag, so later moves without a press do not shift the window.
         /// </summary>
-        private void tClose_MouseUp(object sender, MouseEventArgs e)
+        private void TitleBar_MouseUp(object sender, MouseEventArgs e)
         {
             DragState.IsMoving = false;
         }
@@ -207,7 +207,7 @@ namespace App.Forms
         /// flow is active. Otherwise they highlight the clicked button and show its page. The casts
         /// assume the sender is a Button.
         /// </summary>
-        private void btnAnasayfa1_Click(object sender, EventArgs e)
+        private void btnAnasayfa_Click(object sender, EventArgs e)
         {
             if (WelcomeState.IsWelcoming)
             {
@@ -229,7 +229,7 @@ namespace App.Forms
             FormHost.ShowForm(new LauncherForm());
         }
 
-        private void btnSss4_Click(object sender, EventArgs e)
+        private void btnSss_Click(object sender, EventArgs e)
         {
             if (WelcomeState.IsWelcoming)
             {
@@ -273,7 +273,7 @@ namespace App.Forms
             FormHost.ShowForm(new ContactForm());
         }
 
-        private void btnCeviri2_Click(object sender, EventArgs e)
+        private void btnCeviri_Click(object sender, EventArgs e)
         {
             if (WelcomeState.IsWelcoming)
             {
@@ -284,7 +284,7 @@ namespace App.Forms
             FormHost.ShowForm(new GameLibraryForm());
         }
 
-        private void btnUyelik3_Click(object sender, EventArgs e)
+        private void btnUyelik_Click(object sender, EventArgs e)
         {
             if (WelcomeState.IsWelcoming)
             {
@@ -298,7 +298,7 @@ namespace App.Forms
         /// <summary>
         /// Login is not one of the highlighted nav buttons, so the highlight is cleared instead.
         /// </summary>
-        private void btnGiris22_Click(object sender, EventArgs e)
+        private void btnGiris_Click(object sender, EventArgs e)
         {
             if (WelcomeState.IsWelcoming)
             {
@@ -319,12 +319,12 @@ namespace App.Forms
             btnGiris.BackgroundImage = Resources2.giris_normal;
         }
 
-        private void btnAnasayfa_MouseEnter1(object sender, EventArgs e)
+        private void btnAnasayfa_MouseEnter(object sender, EventArgs e)
         {
             btnAnasayfa.BackgroundImage = Resources2.anasayfahover;
         }
 
-        private void btnAnasayfa_MouseLeave1(object sender, EventArgs e)
+        private void btnAnasayfa_MouseLeave(object sender, EventArgs e)
         {
             btnAnasayfa.BackgroundImage = Resources2.anasayfa;
         }
@@ -393,28 +393,28 @@ namespace App.Forms
         /// The account icon, the arrow and the user label share one hover look. All three hover
         /// handler pairs set the same images and colour, so change them together.
         /// </summary>
-        private void btnKullanici_MouseEnter(object sender, EventArgs e)
+        private void lbl_User_MouseEnter(object sender, EventArgs e)
         {
             pnlAccount.BackgroundImage = Resources2.uye_buton_hover;
             btnDach.BackgroundImage = Resources2.dropdown_hover;
             lbl_User.ForeColor = Color.FromArgb(47, 204, 112);
         }
 
-        private void btnKullanici_MouseLeave(object sender, EventArgs e)
+        private void lbl_User_MouseLeave(object sender, EventArgs e)
         {
             pnlAccount.BackgroundImage = Resources2.uye_buton_normal;
             btnDach.BackgroundImage = Resources2.dropdown;
             lbl_User.ForeColor = Color.White;
         }
 
-        private void pDach_MouseEnter(object sender, EventArgs e)
+        private void pnlAccount_MouseEnter(object sender, EventArgs e)
         {
             pnlAccount.BackgroundImage = Resources2.uye_buton_hover;
             btnDach.BackgroundImage = Resources2.dropdown_hover;
             lbl_User.ForeColor = Color.FromArgb(47, 204, 112);
         }
 
-        private void pDach_MouseLeave(object sender, EventArgs e)
+        private void pnlAccount_MouseLeave(object sender, EventArgs e)
         {
             pnlAccount.BackgroundImage = Resources2.uye_buton_normal;
             btnDach.BackgroundImage = Resources2.dropdown;
@@ -466,12 +466,12 @@ namespace App.Forms
             ((Button) sender).BackgroundImage = Resources2.kapat_buton_normal;
         }
 
-        private void button2_MouseEnter(object sender, EventArgs e)
+        private void btnküçültt_MouseEnter(object sender, EventArgs e)
         {
             ((Button) sender).BackgroundImage = Resources2.simged_buton_hover;
         }
 
-        private void button2_MouseLeave(object sender, EventArgs e)
+        private void btnküçültt_MouseLeave(object sender, EventArgs e)
         {
             ((Button) sender).BackgroundImage = Resources2.simged_buton_normal;
         }
@@ -479,12 +479,12 @@ namespace App.Forms
         /// <summary>
         /// The label, the icon and the arrow all toggle the same user menu.
         /// </summary>
-        private void lbl_DropDown_Click(object sender, EventArgs e)
+        private void lbl_User_Click(object sender, EventArgs e)
         {
             UserPanelController.ToggleMenu();
         }
 
-        private void pDach_Click(object sender, EventArgs e)
+        private void pnlAccount_Click(object sender, EventArgs e)
         {
             UserPanelController.ToggleMenu();
         }
@@ -499,7 +499,7 @@ namespace App.Forms
         /// local user data is reset before the dashboard and user panel are refreshed. The menu is
         /// closed last.
         /// </summary>
-        private async void Settings_Click(object sender, EventArgs e)
+        private async void lbl_Logout_Click(object sender, EventArgs e)
         {
             await ClientInfoGatherer.LogoutAsync();
             UsersMeHelper.Reset();
@@ -508,7 +508,7 @@ namespace App.Forms
             UserPanelController.ToggleMenu();
         }
 
-        private void btnCikis_Click(object sender, EventArgs e)
+        private void lbl_ChangePassword_Click(object sender, EventArgs e)
         {
             ButtonHighlighter.ClearHighlight();
             FormHost.ShowForm(new ChangePasswordForm());
@@ -531,13 +531,13 @@ namespace App.Forms
             FormHost.ShowForm(new DiscordLinkForm());
         }
 
-        private void littexthover_MouseEnter(object sender, EventArgs e)
+        private void menuLabel_MouseEnter(object sender, EventArgs e)
         {
             var label = (Label) sender;
             label.BackColor = Color.FromArgb(25, 25, 25);
         }
 
-        private void littexthover_MouseLeave(object sender, EventArgs e)
+        private void menuLabel_MouseLeave(object sender, EventArgs e)
         {
             var label = (Label) sender;
             label.BackColor = Color.FromArgb(20, 20, 20);
@@ -547,7 +547,7 @@ namespace App.Forms
         /// Toggles the shared settings window. While it is shown modally, this button is reached
         /// only if the dialog is hidden by other code.
         /// </summary>
-        private void btnListUpdate_Click(object sender, EventArgs e)
+        private void settings_buton_Click(object sender, EventArgs e)
         {
             if (SettingsForm.GetInstance().Visible)
             {
@@ -641,7 +641,7 @@ namespace App.Forms
                     pictureBox.MouseEnter += ItemChoiced_MouseEnter;
                     pictureBox.Click += ItemChoicedGame_PhotoClick;
 
-                    var rchText = new Label
+                    var gameNameLabel = new Label
                     {
                         Font = new Font(StringPool.GetString91(), 10f, FontStyle.Regular,
                             GraphicsUnit.Point, (byte) 162),
@@ -649,13 +649,13 @@ namespace App.Forms
                         Location = new Point(38, 0), Size = new Size(177, 50), TextAlign = ContentAlignment.MiddleCenter,
                         Text = item.Name, Cursor = Cursors.Hand
                     };
-                    rchText.MouseEnter += ItemChoiced_MouseEnter;
-                    rchText.Click += ItemChoicedRchText_Click;
+                    gameNameLabel.MouseEnter += ItemChoiced_MouseEnter;
+                    gameNameLabel.Click += ItemChoicedLabel_Click;
 
 
                     // The label is added before the picture box. The picture box sits at x 0 to 38
                     // and the label starts at x 38, so they do not overlap.
-                    panel.Controls.Add(rchText);
+                    panel.Controls.Add(gameNameLabel);
                     panel.Controls.Add(pictureBox);
 
                     if (version != _panelsVersion)
@@ -684,7 +684,7 @@ namespace App.Forms
             // The height follows the row count: 3 rows give 3 * 55 + 5 = 170, and the empty label
             // gives 60. The rounded corners are reapplied because the size changed.
             DropDown.Height = DropDown.Controls.Count * 55 + 5;
-            ctrlPanel1.ApplyElipse(DropDown, 5);
+            bunifuElipse1.ApplyElipse(DropDown, 5);
         }
 
         /// <summary>
@@ -698,7 +698,7 @@ namespace App.Forms
             ButtonHighlighter.ClearHighlight();
         }
 
-        private void ItemChoicedRchText_Click(object sender, EventArgs e)
+        private void ItemChoicedLabel_Click(object sender, EventArgs e)
         {
             // The label text is the game name, so it is passed as the game to open.
             FormHost.ShowForm(new GameDetailsForm(((Label) sender).Text));
