@@ -520,7 +520,7 @@ namespace App.Forms
                 return;
             }
 
-            TilePager.HideFirstVisible();
+            TilePager.HideLeavingPhoto();
             timer3.Stop();
         }
 
@@ -548,7 +548,7 @@ namespace App.Forms
                 return;
             }
 
-            TilePager.HideFirstVisible();
+            TilePager.HideLeavingPhoto();
             timer4.Stop();
         }
 

@@ -133,13 +133,13 @@ namespace App.Forms
             return _activeForm;
         }
 
-        public static bool IsBiView()
+        public static bool IsGameLibraryView()
         {
             // This is an exact type match, so subclasses of the form do not count.
             return _activeForm?.GetType() == typeof(GameLibraryForm);
         }
 
-        public static bool IsBxView()
+        public static bool IsLibraryView()
         {
             return _activeForm?.GetType() == typeof(LibraryForm);
         }
@@ -323,8 +323,8 @@ namespace App.Forms
     {
         private static System.Collections.Generic.List<GamePictureBox> _photos;
         private static System.Collections.Generic.List<GamePictureBox> _photosOnScreen;
-        private static GamePictureBox _firstPhoto;
-        private static GamePictureBox _secondPhoto;
+        private static GamePictureBox _leavingPhoto;
+        private static GamePictureBox _enteringPhoto;
 
         private static int _index;
 
@@ -351,11 +351,11 @@ namespace App.Forms
             // The caller must check IsAtLastPage first. Otherwise GetRange runs past the end of
             // the list and throws.
             _index++;
-            // _firstPhoto is the tile leaving the window and _secondPhoto is the tile entering it.
-            // The animation shows both while it slides.
-            _firstPhoto = _photosOnScreen[0];
+            // The animation shows both the tile leaving the window and the tile entering it while it
+            // slides.
+            _leavingPhoto = _photosOnScreen[0];
             _photosOnScreen = _photos.GetRange(_index, _photos.Count < 5 ? _photos.Count : 5);
-            _secondPhoto = _photosOnScreen[_photosOnScreen.Count - 1];
+            _enteringPhoto = _photosOnScreen[_photosOnScreen.Count - 1];
         }
 
         public static void ShiftBack()
@@ -363,16 +363,16 @@ namespace App.Forms
             // The caller must check IsAtFirstPage first, because a negative index makes GetRange
             // throw.
             _index--;
-            _firstPhoto = _photosOnScreen[_photosOnScreen.Count - 1];
+            _leavingPhoto = _photosOnScreen[_photosOnScreen.Count - 1];
             _photosOnScreen = _photos.GetRange(_index, _photos.Count < 5 ? _photos.Count : 5);
-            _secondPhoto = _photosOnScreen[0];
+            _enteringPhoto = _photosOnScreen[0];
         }
 
         public static void ShowPage()
         {
-            _secondPhoto.Width = 184;
-            _secondPhoto.Visible = true;
-            _firstPhoto.Visible = true;
+            _enteringPhoto.Width = 184;
+            _enteringPhoto.Visible = true;
+            _leavingPhoto.Visible = true;
             _photosOnScreen.ForEach(pc => pc.Visible = true);
         }
 
@@ -395,7 +395,7 @@ namespace App.Forms
         public static bool IsLastOnPage()
         {
             // The slide is finished once the entering tile reaches X = 0.
-            return _secondPhoto.Location.X == 0;
+            return _enteringPhoto.Location.X == 0;
         }
 
         public static bool IsAtLastPage()
@@ -412,20 +412,20 @@ namespace App.Forms
             return _index == 0;
         }
 
-        public static void HideFirstVisible()
+        public static void HideLeavingPhoto()
         {
-            _firstPhoto.Visible = false;
+            _leavingPhoto.Visible = false;
         }
     }
 
     public static class ButtonHighlighter
     {
         private static Button _currentButton;
-        private static Button _tempButton;
+        private static Button _pendingButton;
 
         public static void SetPendingButton(Button btn)
         {
-            _tempButton = btn;
+            _pendingButton = btn;
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace App.Forms
         /// </summary>
         public static void ApplyPendingButton()
         {
-            ApplyHighlight(_tempButton);
+            ApplyHighlight(_pendingButton);
         }
 
         public static void HighlightButton(Button btn)
@@ -497,18 +497,18 @@ namespace App.Forms
             _logoutPanel.Visible = !_logoutPanel.Visible;
         }
 
-        private static readonly Timer _twoHoursTimeCounter = new Timer();
+        private static readonly Timer _signOutTimer = new Timer();
 
         public static void StartRefreshTimer()
         {
-            // The interval is 35 minutes, whatever the field name says. A Tick handler is added on
+            // The interval is 35 minutes. A Tick handler is added on
             // each call, so calling this twice signs out twice per tick.
-            _twoHoursTimeCounter.Interval = (int)TimeSpan.FromMinutes(35).TotalMilliseconds;
-            _twoHoursTimeCounter.Start();
-            _twoHoursTimeCounter.Tick += Timer_Tick;
+            _signOutTimer.Interval = (int)TimeSpan.FromMinutes(35).TotalMilliseconds;
+            _signOutTimer.Start();
+            _signOutTimer.Tick += Timer_Tick;
         }
 
-        private static async void Timer_Tick(object obj, EventArgs ee)
+        private static async void Timer_Tick(object sender, EventArgs e)
         {
             // Signs out on the first tick, then returns to the library, hides the sign-out menu
             // and stops the timer.
@@ -516,7 +516,7 @@ namespace App.Forms
             FormHost.ShowForm(new GameLibraryForm());
             RefreshUserPanel();
             _logoutPanel.Visible = false;
-            _twoHoursTimeCounter.Stop();
+            _signOutTimer.Stop();
         }
     }
 

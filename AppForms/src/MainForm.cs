@@ -583,12 +583,12 @@ namespace App.Forms
                 if (txt_MyGames.Text != StringPool.GetString103() && txt_MyGames.Text != null &&
                     txt_MyGames.Text.Length > 0)
                 {
-                    if (FormHost.IsBiView())
+                    if (FormHost.IsGameLibraryView())
                     {
                         var gameLibrary = (GameLibraryForm) FormHost.GetCurrentForm();
                         gameLibrary.ShowGames(GameListFilter.FindGames(txt_MyGames.Text));
                     }
-                    else if (FormHost.IsBxView())
+                    else if (FormHost.IsLibraryView())
                     {
                         var library = (LibraryForm) FormHost.GetCurrentForm();
                         library.ShowGames(GameListFilter.FindGames(txt_MyGames.Text));
