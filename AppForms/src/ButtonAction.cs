@@ -9,7 +9,6 @@ namespace App.Forms
         Secondary = 1,
         None = 2,
         VerticalScroll = 3,
-        HorizontalScroll = 4,
-        verticalScrollbar = VerticalScroll
+        HorizontalScroll = 4
     }
 }

@@ -20,10 +20,10 @@ namespace App.Forms
     /// </summary>
     public class DashboardForm : Form
     {
-        private static DashboardForm _db;
-        private readonly ScrollSynchronizer _leftScrollbarHelper = new ScrollSynchronizer(ButtonAction.verticalScrollbar);
-        private readonly ScrollSynchronizer _rightScrollbarHelper = new ScrollSynchronizer(ButtonAction.verticalScrollbar);
-        private ScrollSynchronizer _scrollbarHelper = new ScrollSynchronizer(ButtonAction.verticalScrollbar);
+        private static DashboardForm _instance;
+        private readonly ScrollSynchronizer _leftScrollbarHelper = new ScrollSynchronizer(ButtonAction.VerticalScroll);
+        private readonly ScrollSynchronizer _rightScrollbarHelper = new ScrollSynchronizer(ButtonAction.VerticalScroll);
+        private ScrollSynchronizer _scrollbarHelper = new ScrollSynchronizer(ButtonAction.VerticalScroll);
         private int _selectedAnnouncementIndex = -1;
         private List<AnnouncementItem> announcementList;
         private readonly AlertManager _alertManager;
@@ -32,7 +32,7 @@ namespace App.Forms
         private List<ProjectListDto> projects;
         private RoundedPanel roundedPanel6;
         private RoundedPanel roundedPanel7;
-        private Panel bunifuCustomLabel16;
+        private Panel gameTilesPanel;
         private Button button11;
         private Button button12;
         private Timer timer3;
@@ -40,7 +40,7 @@ namespace App.Forms
         private Panel panel19;
         private Panel panel21;
         private BunifuCards bunifuCards43;
-        private CompositedGradientPanel vScrollBar1;
+        private CompositedGradientPanel projectsPanel;
         private PictureBox pictureBox13;
         private PictureBox pictureBox19;
         private PictureBox pictureBox8;
@@ -70,9 +70,9 @@ namespace App.Forms
         /// </summary>
         public static DashboardForm GetInstance()
         {
-            if (_db == null)
-                _db = new DashboardForm();
-            return _db;
+            if (_instance == null)
+                _instance = new DashboardForm();
+            return _instance;
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace App.Forms
                 var announcementResult = await ApiHelper<List<AnnouncementDTO>>
                     .Get(StringPool.GetString829(), StringPool.GetString68(), false).ConfigureAwait(true);
 
-                GetProjects();
+                ShowProjects();
 
                 // Reverse runs first and OrderBy is stable, so each group keeps the reversed
                 // server order. Paid games (key false) sort before free ones (key true). Example:
@@ -122,8 +122,8 @@ namespace App.Forms
                 // fails later.
                 OrderAnnouncementList(announcementResult.Item1?.data);
 
-                await GetBannerAndStopLoading(siteConfigurationResult.Item1?.data).ConfigureAwait(true);
-                await GetMyGames().ConfigureAwait(true);
+                await ShowBannerAndStopLoading(siteConfigurationResult.Item1?.data).ConfigureAwait(true);
+                await ShowGameTiles().ConfigureAwait(true);
 
                 // This runs last, after the banner and tiles are in place. A non-empty Version
                 // that is not a valid absolute URI makes new Uri throw, and the load catch turns
@@ -148,39 +148,39 @@ namespace App.Forms
             pictureBox3.Image = Resources2.loading;
         }
 
-        private void GetProjects()
+        private void ShowProjects()
         {
             // Fully complete projects (rate 100) are dropped and the rest are listed from lowest
             // to highest rate, so the least finished come first.
             projects = projects?.Where(p => p.CompleteRate != 100).OrderBy(p => p.CompleteRate).ToList();
-            projects?.ForEach(p => GetProject(p));
+            projects?.ForEach(p => AddProjectBar(p));
             pictureBox8.Visible = false;
             label10.Visible = true;
             RearangeProjectsScrollbarVisibility();
         }
 
-        private void GetProject(ProjectListDto p)
+        private void AddProjectBar(ProjectListDto p)
         {
             try
             {
                 // A null entry is skipped without adding a bar. Any other failure is swallowed, so
                 // one bad project does not stop the rest.
                 if (p == null) return;
-                var n = new ProgressBarPanel();
+                var bar = new ProgressBarPanel();
 
                 // More than 7 projects gives each bar a width of 250 instead of 270; the narrower
                 // width goes with the case where the list outgrows its panel.
-                n.CreateOuterPanel(projects.Count > 7 ? 250 : 270);
-                n.CreateNameLabel(p.GameName, p.CompleteRate);
-                n.CreateBottomPercentagePanel();
-                n.CreateUpperPercentagePanel(p.CompleteRate);
-                n.UpperPercentagePanel.AccessibleName = n.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
-                n.UpperPercentagePanel.AccessibleDescription = n.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
-                n.BottomPercentagePanel.AccessibleName = n.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
-                n.BottomPercentagePanel.AccessibleDescription = n.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
-                n.NameLabel.AccessibleName = n.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
-                n.NameLabel.AccessibleDescription = n.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
-                RenderProjectPanel(n);
+                bar.CreateOuterPanel(projects.Count > 7 ? 250 : 270);
+                bar.CreateNameLabel(p.GameName, p.CompleteRate);
+                bar.CreateBottomPercentagePanel();
+                bar.CreateUpperPercentagePanel(p.CompleteRate);
+                bar.UpperPercentagePanel.AccessibleName = bar.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
+                bar.UpperPercentagePanel.AccessibleDescription = bar.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
+                bar.BottomPercentagePanel.AccessibleName = bar.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
+                bar.BottomPercentagePanel.AccessibleDescription = bar.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
+                bar.NameLabel.AccessibleName = bar.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
+                bar.NameLabel.AccessibleDescription = bar.NameLabel.Text + StringPool.GetString373() + p.CompleteRate.ToString();
+                RenderProjectPanel(bar);
             }
             catch { }
         }
@@ -189,14 +189,14 @@ namespace App.Forms
         /// The outer panel joins the scroll area first, then its children are nested. Each bar sits
         /// inside its bottom panel, so the bar stays within the track's bounds.
         /// </summary>
-        private void RenderProjectPanel(ProgressBarPanel n)
+        private void RenderProjectPanel(ProgressBarPanel bar)
         {
             try
             {
-                vScrollBar1.Controls.Add(n.OuterPanel);
-                n.OuterPanel.Controls.Add(n.BottomPercentagePanel);
-                n.OuterPanel.Controls.Add(n.NameLabel);
-                n.BottomPercentagePanel.Controls.Add(n.UpperPercentagePanel);
+                projectsPanel.Controls.Add(bar.OuterPanel);
+                bar.OuterPanel.Controls.Add(bar.BottomPercentagePanel);
+                bar.OuterPanel.Controls.Add(bar.NameLabel);
+                bar.BottomPercentagePanel.Controls.Add(bar.UpperPercentagePanel);
             }
             catch { }
         }
@@ -210,7 +210,6 @@ namespace App.Forms
             var j = 0;
             try
             {
-                j = 0;
                 // The list is rebuilt on every call, so indexes always start at 0.
                 announcementList = new List<AnnouncementItem>();
                 items = items?.OrderByDescending(x => x.UpdatedDate).ToList();
@@ -219,7 +218,7 @@ namespace App.Forms
                     CreateAnnouncementsList(j, l);
                     j++;
                 });
-                GetAnnouncementsToDesignPanels();
+                ShowAnnouncements();
                 RearangeAnnouncementsScrollbarVisibility();
             }
             catch { }
@@ -300,27 +299,23 @@ namespace App.Forms
                 announcementList.Add(announcement);
 
                 // Only the title and description react to clicks; the date label does not.
-                announcement.LabelTitle.Click += GetAnnouncementDetail;
-                announcement.LabelDescription.Click += GetAnnouncementDetail;
+                announcement.LabelTitle.Click += ShowAnnouncementDetail;
+                announcement.LabelDescription.Click += ShowAnnouncementDetail;
             }
             catch { }
         }
 
-        private void GetAnnouncementsToDesignPanels()
+        private void ShowAnnouncements()
         {
-            announcementList?.ForEach(x => GetAnnouncementDesign(x));
+            announcementList?.ForEach(x => AddAnnouncementLabels(x));
             pictureBox17.Visible = false;
             label17.Visible = true;
         }
 
-        private void GetAnnouncementDetail(object sender, EventArgs e)
+        private void ShowAnnouncementDetail(object sender, EventArgs e)
         {
             try
             {
-                var index = new
-                {
-                    Index = -1
-                };
                 // Clicking the item that is already open closes the panel instead of redrawing it,
                 // so a second click works as a toggle.
                 if (panel26.Visible && ((IndexedLabel)sender).Index == _selectedAnnouncementIndex)
@@ -336,19 +331,14 @@ namespace App.Forms
                 {
                     panel25.Controls.Cast<Control>().ToList().ForEach(label => { label.Dispose(); label.Font.Dispose(); });
                     panel25.Controls.Clear();
-                    _scrollbarHelper = null;
-                    _scrollbarHelper = new ScrollSynchronizer(ButtonAction.verticalScrollbar);
+                    _scrollbarHelper = new ScrollSynchronizer(ButtonAction.VerticalScroll);
                     panel27.Top = 0;
                 }
                 panel26.Visible = true;
-                index = new
-                {
-                    Index = ((IndexedLabel)sender).Index
-                };
-                _selectedAnnouncementIndex = index.Index;
+                _selectedAnnouncementIndex = ((IndexedLabel)sender).Index;
                 // Lookup is by the stored Index, not by position, so a skipped item cannot shift
                 // the match.
-                var itemToShow = announcementList.FirstOrDefault(c => c.Index == index.Index);
+                var itemToShow = announcementList.FirstOrDefault(c => c.Index == _selectedAnnouncementIndex);
                 if (itemToShow != null)
                 {
                     var labelTitle = new Label()
@@ -397,12 +387,12 @@ namespace App.Forms
         /// The spinner is hidden only when the banner loads; if loading throws, the spinner stays
         /// visible.
         /// </summary>
-        private async Task GetBannerAndStopLoading(ConfigurationDetailsDto siteConfigurationDto)
+        private async Task ShowBannerAndStopLoading(ConfigurationDetailsDto siteConfigurationDto)
         {
             try
             {
-                var bannerUrl = await ImageCache.LoadPhotoAsync(siteConfigurationDto?.MainPhoto).ConfigureAwait(true);
-                roundedPanel6.BackgroundImage = bannerUrl;
+                var banner = await ImageCache.LoadPhotoAsync(siteConfigurationDto?.MainPhoto).ConfigureAwait(true);
+                roundedPanel6.BackgroundImage = banner;
                 roundedPanel6.BackgroundImageLayout = ImageLayout.Zoom;
                 pictureBox19.Visible = false;
             }
@@ -413,12 +403,12 @@ namespace App.Forms
         /// Order matters: the pager gets the tiles, the images load against that same list, then
         /// the tiles are added hidden and page 0 is shown.
         /// </summary>
-        private async Task GetMyGames()
+        private async Task ShowGameTiles()
         {
             try
             {
-                TilePager.SetItems(GetGames());
-                await GetImagesAsync().ConfigureAwait(true);
+                TilePager.SetItems(CreateGameTiles());
+                await LoadTileImagesAsync().ConfigureAwait(true);
                 TilePager.GetItems().ForEach(AddGameControl);
                 TilePager.ResetPage();
                 pictureBox3.Visible = false;
@@ -429,33 +419,33 @@ namespace App.Forms
         }
 
         /// <summary>
-        /// Exactly one tile per game, in the same order as games. GetImagesAsync depends on this to
+        /// Exactly one tile per game, in the same order as games. LoadTileImagesAsync depends on this to
         /// pair tile i with games[i]. Tiles sit 210 px apart with a width of 180, leaving a 30 px
         /// gap. Example: the third tile starts at x = 420.
         /// </summary>
-        private List<GamePictureBox> GetGames()
+        private List<GamePictureBox> CreateGameTiles()
         {
             var result = new List<GamePictureBox>();
             try
             {
                 var i = 0;
                 if (games != null)
-                    foreach (var _ in games)
+                    foreach (var game in games)
                     {
-                        var o = new GamePictureBox
+                        var tile = new GamePictureBox
                         {
-                            GameName = _.Name,
+                            GameName = game.Name,
                             Location = new Point(i * 210, 15),
                             Size = new Size(180, 240),
                             SizeMode = PictureBoxSizeMode.Zoom,
                             TabStop = false,
                             BackColor = Color.FromArgb(36, 36, 36),
                             Cursor = Cursors.Hand,
-                            AccessibleName = _.Name,
-                            AccessibleDescription = _.Name
+                            AccessibleName = game.Name,
+                            AccessibleDescription = game.Name
                         };
-                        result.Add(o);
-                        o.Click += GameClick;
+                        result.Add(tile);
+                        tile.Click += GameClick;
                         i = i + 1;
                     }
 
@@ -470,7 +460,7 @@ namespace App.Forms
         /// i advances once per tile, so tiles and games stay in step. A game with no photos keeps
         /// an empty tile.
         /// </summary>
-        private async Task GetImagesAsync()
+        private async Task LoadTileImagesAsync()
         {
             try
             {
@@ -574,16 +564,16 @@ namespace App.Forms
         /// <summary>
         /// Each list has its own synchronizer, which ties its content panel to a custom thumb and
         /// track. The detail panel's synchronizer is replaced on every open, as
-        /// GetAnnouncementDetail shows.
+        /// ShowAnnouncementDetail shows.
         /// </summary>
         private void RearangeProjectsScrollbarVisibility() => _leftScrollbarHelper.Attach(
-            (Panel)vScrollBar1, panel21, panel19);
+            projectsPanel, panel21, panel19);
 
         private void RearangeAnnouncementsScrollbarVisibility() => _rightScrollbarHelper.Attach(
-            (Panel)anonymousScroll4, panel15, panel14);
+            anonymousScroll4, panel15, panel14);
 
         private void RearangeDetailsScrollbarVisibility() => _scrollbarHelper.Attach(
-            (Panel)panel25, panel27, panel28);
+            panel25, panel27, panel28);
 
         private void CheckForUpdate(ConfigurationDetailsDto siteConfigurationDto)
         {
@@ -613,7 +603,7 @@ namespace App.Forms
             this.panel21 = new System.Windows.Forms.Panel();
             this.bunifuCards43 = new Bunifu.Framework.UI.BunifuCards();
             this.label10 = new System.Windows.Forms.Label();
-            this.vScrollBar1 = new CompositedGradientPanel();
+            this.projectsPanel = new CompositedGradientPanel();
             this.pictureBox8 = new System.Windows.Forms.PictureBox();
             this.pictureBox13 = new System.Windows.Forms.PictureBox();
             this.panel14 = new System.Windows.Forms.Panel();
@@ -632,11 +622,11 @@ namespace App.Forms
             this.roundedPanel7 = new RoundedPanel();
             this.pictureBox3 = new System.Windows.Forms.PictureBox();
             this.button11 = new System.Windows.Forms.Button();
-            this.bunifuCustomLabel16 = new System.Windows.Forms.Panel();
+            this.gameTilesPanel = new System.Windows.Forms.Panel();
             this.button12 = new System.Windows.Forms.Button();
             this.panel19.SuspendLayout();
             this.bunifuCards43.SuspendLayout();
-            this.vScrollBar1.SuspendLayout();
+            this.projectsPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).BeginInit();
             this.panel14.SuspendLayout();
@@ -688,7 +678,7 @@ namespace App.Forms
             this.bunifuCards43.BottomSahddow = false;
             this.bunifuCards43.color = System.Drawing.Color.Transparent;
             this.bunifuCards43.Controls.Add(this.label10);
-            this.bunifuCards43.Controls.Add(this.vScrollBar1);
+            this.bunifuCards43.Controls.Add(this.projectsPanel);
             this.bunifuCards43.LeftSahddow = false;
             this.bunifuCards43.Location = new System.Drawing.Point(10, 10);
             this.bunifuCards43.Name = StringPool.GetString374();
@@ -709,22 +699,22 @@ namespace App.Forms
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.label10.Visible = false;
             // 
-            // vScrollBar1
+            // projectsPanel
             // 
-            this.vScrollBar1.AutoScroll = true;
-            this.vScrollBar1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(StringPool.GetString377())));
-            this.vScrollBar1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.vScrollBar1.Controls.Add(this.pictureBox8);
-            this.vScrollBar1.GradientBottomLeft = System.Drawing.Color.FromArgb(31, 31, 31);
-            this.vScrollBar1.GradientBottomRight = System.Drawing.Color.FromArgb(31, 31, 31);
-            this.vScrollBar1.GradientTopLeft = System.Drawing.Color.FromArgb(31, 31, 31);
-            this.vScrollBar1.GradientTopRight = System.Drawing.Color.FromArgb(31, 31, 31);
-            this.vScrollBar1.Location = new System.Drawing.Point(0, 28);
-            this.vScrollBar1.Margin = new System.Windows.Forms.Padding(0);
-            this.vScrollBar1.Name = StringPool.GetString378();
-            this.vScrollBar1.Quality = 10;
-            this.vScrollBar1.Size = new System.Drawing.Size(285, 332);
-            this.vScrollBar1.TabIndex = 1;
+            this.projectsPanel.AutoScroll = true;
+            this.projectsPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(StringPool.GetString377())));
+            this.projectsPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.projectsPanel.Controls.Add(this.pictureBox8);
+            this.projectsPanel.GradientBottomLeft = System.Drawing.Color.FromArgb(31, 31, 31);
+            this.projectsPanel.GradientBottomRight = System.Drawing.Color.FromArgb(31, 31, 31);
+            this.projectsPanel.GradientTopLeft = System.Drawing.Color.FromArgb(31, 31, 31);
+            this.projectsPanel.GradientTopRight = System.Drawing.Color.FromArgb(31, 31, 31);
+            this.projectsPanel.Location = new System.Drawing.Point(0, 28);
+            this.projectsPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.projectsPanel.Name = StringPool.GetString378();
+            this.projectsPanel.Quality = 10;
+            this.projectsPanel.Size = new System.Drawing.Size(285, 332);
+            this.projectsPanel.TabIndex = 1;
             // 
             // pictureBox8
             // 
@@ -920,7 +910,7 @@ namespace App.Forms
             this.roundedPanel7.BorderColor = System.Drawing.Color.Transparent;
             this.roundedPanel7.Controls.Add(this.pictureBox3);
             this.roundedPanel7.Controls.Add(this.button11);
-            this.roundedPanel7.Controls.Add(this.bunifuCustomLabel16);
+            this.roundedPanel7.Controls.Add(this.gameTilesPanel);
             this.roundedPanel7.Controls.Add(this.button12);
             this.roundedPanel7.Location = new System.Drawing.Point(10, 390);
             this.roundedPanel7.Margin = new System.Windows.Forms.Padding(0);
@@ -959,14 +949,14 @@ namespace App.Forms
             this.button11.MouseEnter += new System.EventHandler(this.RightScrollMouseEnter);
             this.button11.MouseLeave += new System.EventHandler(this.RightScrollMouseLeave);
             // 
-            // bunifuCustomLabel16
+            // gameTilesPanel
             // 
-            this.bunifuCustomLabel16.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
-            this.bunifuCustomLabel16.Location = new System.Drawing.Point(98, 0);
-            this.bunifuCustomLabel16.Margin = new System.Windows.Forms.Padding(0);
-            this.bunifuCustomLabel16.Name = StringPool.GetString397();
-            this.bunifuCustomLabel16.Size = new System.Drawing.Size(1024, 270);
-            this.bunifuCustomLabel16.TabIndex = 3;
+            this.gameTilesPanel.BackColor = System.Drawing.Color.FromArgb(31, 31, 31);
+            this.gameTilesPanel.Location = new System.Drawing.Point(98, 0);
+            this.gameTilesPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.gameTilesPanel.Name = StringPool.GetString397();
+            this.gameTilesPanel.Size = new System.Drawing.Size(1024, 270);
+            this.gameTilesPanel.TabIndex = 3;
             // 
             // button12
             // 
@@ -1012,7 +1002,7 @@ namespace App.Forms
             this.Load += new System.EventHandler(this.Dashboard_Load);
             this.panel19.ResumeLayout(false);
             this.bunifuCards43.ResumeLayout(false);
-            this.vScrollBar1.ResumeLayout(false);
+            this.projectsPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox13)).EndInit();
             this.panel14.ResumeLayout(false);
@@ -1027,7 +1017,7 @@ namespace App.Forms
             this.ResumeLayout(false);
         }
 
-        private void GetAnnouncementDesign(AnnouncementItem item)
+        private void AddAnnouncementLabels(AnnouncementItem item)
         {
             anonymousScroll4.Controls.Add(item.LabelTitle);
             anonymousScroll4.Controls.Add(item.LabelDescription);
@@ -1040,7 +1030,7 @@ namespace App.Forms
         private void AddGameControl(GamePictureBox control)
         {
             control.Visible = false;
-            bunifuCustomLabel16.Controls.Add(control);
+            gameTilesPanel.Controls.Add(control);
         }
     }
 }
