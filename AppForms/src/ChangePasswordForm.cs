@@ -23,7 +23,7 @@ namespace App.Forms
         {
             AcceptButton = btnChange;
             FillMail();
-            notifier = new AlertManager(AnimatedThreadPanel);
+            notifier = new AlertManager(formPanel);
         }
 
         private void FillMail()
@@ -37,7 +37,7 @@ namespace App.Forms
 
         private async void btnChange_Click(object sender, EventArgs e)
         {
-            if (isFail)
+            if (sendable)
             {
                 ChangePasswordRequestDTO model = new ChangePasswordRequestDTO
                 {
@@ -52,22 +52,22 @@ namespace App.Forms
                 if (!result.IsValid)
                 {
                     notifier.ShowAlert(result.Errors[0].ErrorMessage, ThemeColors.Danger, 5);
-                    isFail = true;
+                    sendable = true;
                 }
                 else if (txtPassword.Text == string.Empty || txtPasswordCheck.Text == string.Empty)
                 {
                     notifier.ShowAlert(StringPool.GetString741(), ThemeColors.Danger, 5);
-                    isFail = true;
+                    sendable = true;
                 }
                 else if (model.NewPassword != model.NewPasswordCheck)
                 {
                     notifier.ShowAlert(StringPool.GetString742(), ThemeColors.Danger, 5);
-                    isFail = true;
+                    sendable = true;
                 }
                 else
                 {
                     notifier.ShowTimedAlert(StringPool.GetString743(), ThemeColors.Info);
-                    isFail = false;
+                    sendable = false;
                     try
                     {
                         var response = await ApiHelper<string>.Post(model, StringPool.GetString744(), ClientInfoGatherer.GetToken(), true, null);
@@ -112,7 +112,7 @@ namespace App.Forms
         private void ShowError(string message)
         {
             notifier.ShowAlert(message, ThemeColors.Danger, 5);
-            isFail = true;
+            sendable = true;
         }
 
         private void btnChange_MouseEnter(object sender, EventArgs e)
@@ -137,8 +137,8 @@ namespace App.Forms
         private void InitializeComponent()
         {
             this.pictureBox1 = new global::System.Windows.Forms.PictureBox();
-            this.AnimatedThreadPanel = new RoundedPanel();
-            this.FancyBorder1 = new RoundedPanel();
+            this.formPanel = new RoundedPanel();
+            this.framePanel = new RoundedPanel();
             this.btnChange = new global::System.Windows.Forms.Button();
             this.txtPasswordCheck = new global::Bunifu.Framework.UI.BunifuMetroTextbox();
             this.label5 = new global::System.Windows.Forms.Label();
@@ -147,8 +147,8 @@ namespace App.Forms
             this.label6 = new global::System.Windows.Forms.Label();
             this.label8 = new global::System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)this.pictureBox1).BeginInit();
-            this.AnimatedThreadPanel.SuspendLayout();
-            this.FancyBorder1.SuspendLayout();
+            this.formPanel.SuspendLayout();
+            this.framePanel.SuspendLayout();
             base.SuspendLayout();
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
             this.pictureBox1.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.Zoom;
@@ -159,34 +159,34 @@ namespace App.Forms
             this.pictureBox1.Size = new System.Drawing.Size(1240, 10);
             this.pictureBox1.TabIndex = 9;
             this.pictureBox1.TabStop = false;
-            this.AnimatedThreadPanel.BackColor = global::System.Drawing.Color.FromArgb(31, 31, 31);
-            this.AnimatedThreadPanel.BorderColor = global::System.Drawing.Color.FromArgb(31, 31, 31);
-            this.AnimatedThreadPanel.Controls.Add(this.FancyBorder1);
-            this.AnimatedThreadPanel.Location = new global::System.Drawing.Point(20, 30);
-            this.AnimatedThreadPanel.Margin = new global::System.Windows.Forms.Padding(0);
-            this.AnimatedThreadPanel.Name = StringPool.GetString186();
-            this.AnimatedThreadPanel.Radius = 20;
-            this.AnimatedThreadPanel.Size = new global::System.Drawing.Size(1200, 628);
-            this.AnimatedThreadPanel.TabIndex = 10;
-            this.AnimatedThreadPanel.Thickness = 1f;
-            this.FancyBorder1.BackColor = global::System.Drawing.Color.FromArgb(31, 31, 31);
-            this.FancyBorder1.BackgroundImage = Resources2.loginframe;
-            this.FancyBorder1.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.Stretch;
-            this.FancyBorder1.BorderColor = global::System.Drawing.Color.Transparent;
-            this.FancyBorder1.Controls.Add(this.btnChange);
-            this.FancyBorder1.Controls.Add(this.txtPasswordCheck);
-            this.FancyBorder1.Controls.Add(this.label5);
-            this.FancyBorder1.Controls.Add(this.txtPassword);
-            this.FancyBorder1.Controls.Add(this.txtMail);
-            this.FancyBorder1.Controls.Add(this.label6);
-            this.FancyBorder1.Controls.Add(this.label8);
-            this.FancyBorder1.Location = new global::System.Drawing.Point(400, 124);
-            this.FancyBorder1.Margin = new global::System.Windows.Forms.Padding(0);
-            this.FancyBorder1.Name = StringPool.GetString187();
-            this.FancyBorder1.Radius = 20;
-            this.FancyBorder1.Size = new global::System.Drawing.Size(400, 380);
-            this.FancyBorder1.TabIndex = 4;
-            this.FancyBorder1.Thickness = 0f;
+            this.formPanel.BackColor = global::System.Drawing.Color.FromArgb(31, 31, 31);
+            this.formPanel.BorderColor = global::System.Drawing.Color.FromArgb(31, 31, 31);
+            this.formPanel.Controls.Add(this.framePanel);
+            this.formPanel.Location = new global::System.Drawing.Point(20, 30);
+            this.formPanel.Margin = new global::System.Windows.Forms.Padding(0);
+            this.formPanel.Name = StringPool.GetString186();
+            this.formPanel.Radius = 20;
+            this.formPanel.Size = new global::System.Drawing.Size(1200, 628);
+            this.formPanel.TabIndex = 10;
+            this.formPanel.Thickness = 1f;
+            this.framePanel.BackColor = global::System.Drawing.Color.FromArgb(31, 31, 31);
+            this.framePanel.BackgroundImage = Resources2.loginframe;
+            this.framePanel.BackgroundImageLayout = global::System.Windows.Forms.ImageLayout.Stretch;
+            this.framePanel.BorderColor = global::System.Drawing.Color.Transparent;
+            this.framePanel.Controls.Add(this.btnChange);
+            this.framePanel.Controls.Add(this.txtPasswordCheck);
+            this.framePanel.Controls.Add(this.label5);
+            this.framePanel.Controls.Add(this.txtPassword);
+            this.framePanel.Controls.Add(this.txtMail);
+            this.framePanel.Controls.Add(this.label6);
+            this.framePanel.Controls.Add(this.label8);
+            this.framePanel.Location = new global::System.Drawing.Point(400, 124);
+            this.framePanel.Margin = new global::System.Windows.Forms.Padding(0);
+            this.framePanel.Name = StringPool.GetString187();
+            this.framePanel.Radius = 20;
+            this.framePanel.Size = new global::System.Drawing.Size(400, 380);
+            this.framePanel.TabIndex = 4;
+            this.framePanel.Thickness = 0f;
             this.btnChange.AccessibleDescription = StringPool.GetString188();
             this.btnChange.AccessibleName = StringPool.GetString188();
             this.btnChange.BackColor = global::System.Drawing.Color.FromArgb(36, 36, 36);
@@ -286,27 +286,27 @@ namespace App.Forms
             base.AutoScaleMode = global::System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = Resources2.Background;
             base.ClientSize = new global::System.Drawing.Size(1240, 668);
-            base.Controls.Add(this.AnimatedThreadPanel);
+            base.Controls.Add(this.formPanel);
             base.Controls.Add(this.pictureBox1);
             base.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.None;
             base.Name = StringPool.GetString198();
             base.Load += new global::System.EventHandler(this.ChangePasswordForm_Load);
             ((System.ComponentModel.ISupportInitialize)this.pictureBox1).EndInit();
-            this.AnimatedThreadPanel.ResumeLayout(false);
-            this.FancyBorder1.ResumeLayout(false);
-            this.FancyBorder1.PerformLayout();
+            this.formPanel.ResumeLayout(false);
+            this.framePanel.ResumeLayout(false);
+            this.framePanel.PerformLayout();
             base.ResumeLayout(false);
         }
 
         private AlertManager notifier;
 
-        private bool isFail = true;
+        private bool sendable = true;
 
         private IContainer components;
 
-        private RoundedPanel AnimatedThreadPanel;
+        private RoundedPanel formPanel;
 
-        private RoundedPanel FancyBorder1;
+        private RoundedPanel framePanel;
 
         private Button btnChange;
 

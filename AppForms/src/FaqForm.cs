@@ -8,10 +8,10 @@ namespace App.Forms
     public partial class FaqForm : Form
     {
         /// <summary>
-        /// Created with the default ButtonAction value; the synchronizer links the scroll panel to
+        /// Created with ButtonAction.Primary; the synchronizer links the scroll panel to
         /// the panel2 thumb and panel3 track only once AttachScrollBar runs on load.
         /// </summary>
-        private readonly ScrollSynchronizer _scrollSynchronizer = new ScrollSynchronizer(default(ButtonAction));
+        private readonly ScrollSynchronizer _scrollSynchronizer = new ScrollSynchronizer(ButtonAction.Primary);
         private RoundedPanel customPanel1;
         private PictureBox dropShadowNavbar;
         private Panel panel1;

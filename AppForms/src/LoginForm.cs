@@ -20,13 +20,13 @@ namespace App.Forms
 {
     public class LoginForm : Form
     {
-        private readonly AlertManager _formTools;
+        private readonly AlertManager _alertManager;
         private (APIResponse<MyUserDetailsClientDto>, HttpStatusCode) _responseData;
         private string _token;
-        private bool _ishovered = true;
-        private bool _isClicked = true;
+        private bool _sendable = true;
+        private bool _isAgreed = true;
         private bool _isScrolledToEnd;
-        private int _counter = 0;
+        private int _agreePressCount = 0;
         private readonly ScrollSynchronizer _scrollSynchronizer = new ScrollSynchronizer(ButtonAction.None);
 
         private IContainer components;
@@ -42,10 +42,10 @@ namespace App.Forms
         private PictureBox pbxShadow;
         private Button btnLogin;
         private RoundedPanel ContractArea;
-        private Panel pnlDetailsAnotherContainer;
-        private Panel pnlDetailsAnotherColumn;
-        private RoundedPanel pnlDetailsAnotherFrame;
-        private CompositedGradientPanel pnlDetailsAnother;
+        private Panel pnlAgreementTrack;
+        private Panel pnlAgreementThumb;
+        private RoundedPanel pnlAgreementFrame;
+        private CompositedGradientPanel pnlAgreementText;
         private Label lblContractApproval;
         private BunifuCheckbox chbContractApproval;
         private Button btnAgree;
@@ -53,7 +53,7 @@ namespace App.Forms
         private BunifuCheckbox chbRemeberMe;
         private Label lblRememberMe;
         private Label lblInfo;
-        private PictureBox pbxLogo;
+        private PictureBox pbxCaptcha;
         private Label lblCaptcha;
         private BunifuMetroTextbox txtCaptcha;
         private PictureBox pbxRefreshCaptcha;
@@ -62,14 +62,14 @@ namespace App.Forms
         {
             InitializeComponent();
 
-            _formTools = new AlertManager(LogArea);
+            _alertManager = new AlertManager(LogArea);
 
             if (!reason.IsNullOrEmptyOrWhiteSpace())
             {
-                _formTools.ShowAlert(reason, ThemeColors.Warning, 5);
+                _alertManager.ShowAlert(reason, ThemeColors.Warning, 5);
             }
 
-            pbxLogo.Image = CaptchaGenerator.CreateImage(pbxLogo.Width, pbxLogo.Height);
+            pbxCaptcha.Image = CaptchaGenerator.CreateImage(pbxCaptcha.Width, pbxCaptcha.Height);
         }
 
         private void LoginForm_Load(object sender, EventArgs e)
@@ -104,12 +104,12 @@ namespace App.Forms
         {
             #region Validation
 
-            // _ishovered doubles as a busy flag: it is cleared once a request starts and set back
+            // _sendable is cleared once a request starts and set back
             // only by ShowError, so a second click while the server call runs just shows a wait
             // notice.
-            if (!_ishovered)
+            if (!_sendable)
             {
-                _formTools.ShowAlert("Servera bağlanıyor, lütfen bekleyin.", ThemeColors.Warning, 5);
+                _alertManager.ShowAlert("Servera bağlanıyor, lütfen bekleyin.", ThemeColors.Warning, 5);
             }
             else
             {
@@ -125,22 +125,22 @@ namespace App.Forms
 
                 if (!result.IsValid)
                 {
-                    _formTools.ShowAlert(result.Errors[0].ErrorMessage, ThemeColors.Danger, 5);
+                    _alertManager.ShowAlert(result.Errors[0].ErrorMessage, ThemeColors.Danger, 5);
                     return;
                 }
 
                 // The picture code is checked only after the validator passes, and both checks
-                // return before _ishovered is cleared, so failed input leaves the button usable.
+                // return before _sendable is cleared, so failed input leaves the button usable.
                 if (!CaptchaGenerator.IsMatch(txtCaptcha.Text))
                 {
-                    _formTools.ShowAlert("Girdiğiniz doğrulama kodu hatalı, lütfen tekrar deneyiniz.", ThemeColors.Danger, 5);
+                    _alertManager.ShowAlert("Girdiğiniz doğrulama kodu hatalı, lütfen tekrar deneyiniz.", ThemeColors.Danger, 5);
                     return;
                 }
 
-                _formTools.ShowTimedAlert("Sunucuya bağlanılıyor, lütfen bekleyin.", ThemeColors.Info);
+                _alertManager.ShowTimedAlert("Sunucuya bağlanılıyor, lütfen bekleyin.", ThemeColors.Info);
                 // Cleared only after local checks pass; every server-error path restores it
                 // through ShowError.
-                _ishovered = false;
+                _sendable = false;
 
                 try
                 {
@@ -159,17 +159,17 @@ namespace App.Forms
 
                         if (_responseData.Item2 == HttpStatusCode.OK)
                         {
-                            _formTools.RemoveFirstShortAlert();
+                            _alertManager.RemoveFirstShortAlert();
 
-                            // When the agreement is not yet accepted, _isClicked is cleared first
+                            // When the agreement is not yet accepted, _isAgreed is cleared first
                             // so the HomePageChange call below returns at once; navigation then
                             // waits for btnAgree.
                             if (!_responseData.Item1.data.IsAgreedContract)
                             {
-                                _isClicked = false;
+                                _isAgreed = false;
                                 ContractArea.Visible = true;
                                 ContractArea.BringToFront();
-                                var (APIResponse, _) =
+                                var (agreement, _) =
                                     await ApiHelper<AgreementClientDto>.Get("agreement/getForClient", "");
                                 // The agreement text arrives with literal backslash-n sequences,
                                 // which are turned into real line breaks. The 310 px min and max
@@ -184,19 +184,19 @@ namespace App.Forms
                                     Margin = new Padding(0),
                                     MaximumSize = new Size(310, 0),
                                     MinimumSize = new Size(310, 0),
-                                    Text = APIResponse.data.Content.Replace("\\n", Environment.NewLine),
+                                    Text = agreement.data.Content.Replace("\\n", Environment.NewLine),
                                     TextAlign = ContentAlignment.MiddleCenter,
-                                    AccessibleName = APIResponse.data.Content.Replace("\\n", Environment.NewLine),
-                                    AccessibleDescription = APIResponse.data.Content.Replace("\\n", Environment.NewLine)
+                                    AccessibleName = agreement.data.Content.Replace("\\n", Environment.NewLine),
+                                    AccessibleDescription = agreement.data.Content.Replace("\\n", Environment.NewLine)
                                 };
 
 
-                                pnlDetailsAnother.Controls.Add(label);
-                                SetGradientColor();
+                                pnlAgreementText.Controls.Add(label);
+                                AttachAgreementScroll();
                             }
 
                             // Runs on both paths; with the agreement pending it is a no-op because
-                            // _isClicked is false.
+                            // _isAgreed is false.
                             HomePageChange();
 
                         }
@@ -262,8 +262,8 @@ namespace App.Forms
         /// </summary>
         private void ShowError(string message)
         {
-            _formTools.ShowAlert(message, ThemeColors.Danger, 5);
-            _ishovered = true;
+            _alertManager.ShowAlert(message, ThemeColors.Danger, 5);
+            _sendable = true;
         }
 
         #region MouseEvents
@@ -271,28 +271,28 @@ namespace App.Forms
         /// Called each time the agreement is shown, so a second showing on the same form attaches
         /// the wheel handler and the scroll synchronizer again.
         /// </summary>
-        private void SetGradientColor()
+        private void AttachAgreementScroll()
         {
-            ((Panel)pnlDetailsAnother).MouseWheel += new MouseEventHandler(pnlDetailsAnother_MouseWheel);
-            _scrollSynchronizer.Attach((Panel)pnlDetailsAnother, pnlDetailsAnotherColumn, pnlDetailsAnotherContainer);
+            pnlAgreementText.MouseWheel += new MouseEventHandler(pnlAgreementText_MouseWheel);
+            _scrollSynchronizer.Attach(pnlAgreementText, pnlAgreementThumb, pnlAgreementTrack);
         }
 
-        private void pnlDetailsAnotherColumn_MouseMove(object sender, MouseEventArgs e)
+        private void pnlAgreementThumb_MouseMove(object sender, MouseEventArgs e)
         {
             // Treated as the end of the text when within 30 px of the bottom, e.g. Maximum 900 and
             // Height 392 give a threshold of Value ≥ 478.
-            if (pnlDetailsAnother.VerticalScroll.Value + 30 >= pnlDetailsAnother.VerticalScroll.Maximum - pnlDetailsAnother.Height)
+            if (pnlAgreementText.VerticalScroll.Value + 30 >= pnlAgreementText.VerticalScroll.Maximum - pnlAgreementText.Height)
             {
                 _isScrolledToEnd = true;
                 chbContractApproval.Checked = true;
             }
         }
 
-        private void pnlDetailsAnother_MouseWheel(object sender, MouseEventArgs e)
+        private void pnlAgreementText_MouseWheel(object sender, MouseEventArgs e)
         {
             // Unlike the drag check there is no tolerance here: only an exact Value of Maximum −
             // Height + 1 counts as the end.
-            if (pnlDetailsAnother.VerticalScroll.Value - 1 == pnlDetailsAnother.VerticalScroll.Maximum - pnlDetailsAnother.Height)
+            if (pnlAgreementText.VerticalScroll.Value - 1 == pnlAgreementText.VerticalScroll.Maximum - pnlAgreementText.Height)
             {
                 _isScrolledToEnd = true;
                 chbContractApproval.Checked = true;
@@ -321,7 +321,7 @@ namespace App.Forms
             {
                 chbContractApproval.Checked = false;
                 ContractArea.Visible = true;
-                _formTools.ShowAlert(StringPool.GetString286(), ThemeColors.Warning, 5);
+                _alertManager.ShowAlert(StringPool.GetString286(), ThemeColors.Warning, 5);
             }
             else
             {
@@ -333,23 +333,23 @@ namespace App.Forms
         {
             // Up to four presses act on the agreement; after that, a press signs the user out, since
             // the agreement was never accepted, and goes to the dashboard.
-            if (_counter <= 3)
+            if (_agreePressCount <= 3)
             {
                 if (chbContractApproval.Checked)
                 {
                     // Set before HomePageChange so its guard lets navigation run; the agree call
                     // is sent afterwards and its result is not checked.
-                    _isClicked = true;
+                    _isAgreed = true;
                     ContractArea.Visible = false;
                     HomePageChange();
                     await ApiHelper<string>.Get("agreement/agree", ClientInfoGatherer.GetToken());
                 }
                 else
                 {
-                    _formTools.ShowAlert("Sözleşmeyi onaylayınız", ThemeColors.Warning, 5);
+                    _alertManager.ShowAlert("Sözleşmeyi onaylayınız", ThemeColors.Warning, 5);
                 }
 
-                _counter++;
+                _agreePressCount++;
             }
             else
             {
@@ -409,7 +409,7 @@ namespace App.Forms
             {
                 chbContractApproval.Checked = false;
                 ContractArea.Visible = true;
-                _formTools.ShowAlert(StringPool.GetString286(), ThemeColors.Warning, 5);
+                _alertManager.ShowAlert(StringPool.GetString286(), ThemeColors.Warning, 5);
             }
             else
             {
@@ -422,10 +422,10 @@ namespace App.Forms
             chbRemeberMe.Checked = !chbRemeberMe.Checked;
         }
 
-        private void PictureCaptcha_Click(object sender, EventArgs e)
+        private void pbxRefreshCaptcha_Click(object sender, EventArgs e)
         {
-            pbxLogo.Image?.Dispose();
-            pbxLogo.Image = CaptchaGenerator.CreateImage(pbxLogo.Width, pbxLogo.Height);
+            pbxCaptcha.Image?.Dispose();
+            pbxCaptcha.Image = CaptchaGenerator.CreateImage(pbxCaptcha.Width, pbxCaptcha.Height);
         }
 
         #endregion
@@ -437,7 +437,7 @@ namespace App.Forms
         /// </summary>
         private async void HomePageChange()
         {
-            if (!_isClicked)
+            if (!_isAgreed)
             {
                 return;
             }
@@ -459,11 +459,11 @@ namespace App.Forms
                 AppSettings.Default.Save();
             }
 
-            _formTools.ShowTimedAlert("Giriş yapılıyor, lütfen bekleyin.", ThemeColors.Info);
+            _alertManager.ShowTimedAlert("Giriş yapılıyor, lütfen bekleyin.", ThemeColors.Info);
             // Uses _responseData from the login flow, so this must run after GetUsersMeAsync has
             // succeeded.
             bool userInfoSet = await ClientInfoGatherer.SetUserInfo(_responseData.Item1.data, _token);
-            _formTools.RemoveFirstShortAlert();
+            _alertManager.RemoveFirstShortAlert();
 
             // Auto-refresh starts only when user info was set; otherwise the library opens in its
             // default mode.
@@ -503,13 +503,13 @@ namespace App.Forms
             btnAgree = new Button();
             chbContractApproval = new BunifuCheckbox();
             lblContractApproval = new Label();
-            pnlDetailsAnotherContainer = new Panel();
-            pnlDetailsAnotherColumn = new Panel();
-            pnlDetailsAnotherFrame = new RoundedPanel();
-            pnlDetailsAnother = new CompositedGradientPanel();
+            pnlAgreementTrack = new Panel();
+            pnlAgreementThumb = new Panel();
+            pnlAgreementFrame = new RoundedPanel();
+            pnlAgreementText = new CompositedGradientPanel();
             pnlLogin = new RoundedPanel();
             pbxRefreshCaptcha = new PictureBox();
-            pbxLogo = new PictureBox();
+            pbxCaptcha = new PictureBox();
             lblCaptcha = new Label();
             txtCaptcha = new BunifuMetroTextbox();
             chbRemeberMe = new BunifuCheckbox();
@@ -526,11 +526,11 @@ namespace App.Forms
             LogArea.SuspendLayout();
             ContractArea.SuspendLayout();
             pnlContractApproval.SuspendLayout();
-            pnlDetailsAnotherContainer.SuspendLayout();
-            pnlDetailsAnotherFrame.SuspendLayout();
+            pnlAgreementTrack.SuspendLayout();
+            pnlAgreementFrame.SuspendLayout();
             pnlLogin.SuspendLayout();
             ((ISupportInitialize)pbxRefreshCaptcha).BeginInit();
-            ((ISupportInitialize)pbxLogo).BeginInit();
+            ((ISupportInitialize)pbxCaptcha).BeginInit();
             ((ISupportInitialize)pbxSeparator).BeginInit();
             SuspendLayout();
 
@@ -573,8 +573,8 @@ namespace App.Forms
             ContractArea.BackgroundImageLayout = ImageLayout.Stretch;
             ContractArea.BorderColor = Color.Transparent;
             ContractArea.Controls.Add(pnlContractApproval);
-            ContractArea.Controls.Add(pnlDetailsAnotherContainer);
-            ContractArea.Controls.Add(pnlDetailsAnotherFrame);
+            ContractArea.Controls.Add(pnlAgreementTrack);
+            ContractArea.Controls.Add(pnlAgreementFrame);
             ContractArea.ForeColor = Color.FromArgb(31, 31, 31);
             ContractArea.Location = new Point(412, 14);
             ContractArea.Margin = new Padding(0);
@@ -645,57 +645,57 @@ namespace App.Forms
             lblContractApproval.Text = StringPool.GetString294();
             lblContractApproval.Click += new EventHandler(lblContractApproval_Click);
 
-            pnlDetailsAnotherContainer.BackColor = Color.FromArgb(25, 25, 25);
-            pnlDetailsAnotherContainer.Controls.Add(pnlDetailsAnotherColumn);
-            pnlDetailsAnotherContainer.Location = new Point(338, 34);
-            pnlDetailsAnotherContainer.Margin = new Padding(0);
-            pnlDetailsAnotherContainer.Name = StringPool.GetString180();
-            pnlDetailsAnotherContainer.Size = new Size(17, 392);
-            pnlDetailsAnotherContainer.TabIndex = 7;
+            pnlAgreementTrack.BackColor = Color.FromArgb(25, 25, 25);
+            pnlAgreementTrack.Controls.Add(pnlAgreementThumb);
+            pnlAgreementTrack.Location = new Point(338, 34);
+            pnlAgreementTrack.Margin = new Padding(0);
+            pnlAgreementTrack.Name = StringPool.GetString180();
+            pnlAgreementTrack.Size = new Size(17, 392);
+            pnlAgreementTrack.TabIndex = 7;
 
-            pnlDetailsAnotherColumn.BackColor = Color.FromArgb(45, 45, 45);
-            pnlDetailsAnotherColumn.Location = new Point(0, 0);
-            pnlDetailsAnotherColumn.Margin = new Padding(0);
-            pnlDetailsAnotherColumn.Name = StringPool.GetString181();
-            pnlDetailsAnotherColumn.Size = new Size(17, 40);
-            pnlDetailsAnotherColumn.TabIndex = 5;
-            pnlDetailsAnotherColumn.MouseMove += new MouseEventHandler(pnlDetailsAnotherColumn_MouseMove);
+            pnlAgreementThumb.BackColor = Color.FromArgb(45, 45, 45);
+            pnlAgreementThumb.Location = new Point(0, 0);
+            pnlAgreementThumb.Margin = new Padding(0);
+            pnlAgreementThumb.Name = StringPool.GetString181();
+            pnlAgreementThumb.Size = new Size(17, 40);
+            pnlAgreementThumb.TabIndex = 5;
+            pnlAgreementThumb.MouseMove += new MouseEventHandler(pnlAgreementThumb_MouseMove);
 
-            pnlDetailsAnotherFrame.BackColor = Color.FromArgb(36, 36, 36);
-            pnlDetailsAnotherFrame.BackgroundImageLayout = ImageLayout.Stretch;
-            pnlDetailsAnotherFrame.BorderColor = Color.Transparent;
-            pnlDetailsAnotherFrame.Controls.Add(pnlDetailsAnother);
-            pnlDetailsAnotherFrame.ForeColor = Color.FromArgb(31, 31, 31);
-            pnlDetailsAnotherFrame.Location = new Point(21, 21);
-            pnlDetailsAnotherFrame.Margin = new Padding(0);
-            pnlDetailsAnotherFrame.Name = StringPool.GetString296();
-            pnlDetailsAnotherFrame.Radius = 20;
-            pnlDetailsAnotherFrame.Size = new Size(335, 405);
-            pnlDetailsAnotherFrame.TabIndex = 9;
-            pnlDetailsAnotherFrame.Thickness = 0f;
+            pnlAgreementFrame.BackColor = Color.FromArgb(36, 36, 36);
+            pnlAgreementFrame.BackgroundImageLayout = ImageLayout.Stretch;
+            pnlAgreementFrame.BorderColor = Color.Transparent;
+            pnlAgreementFrame.Controls.Add(pnlAgreementText);
+            pnlAgreementFrame.ForeColor = Color.FromArgb(31, 31, 31);
+            pnlAgreementFrame.Location = new Point(21, 21);
+            pnlAgreementFrame.Margin = new Padding(0);
+            pnlAgreementFrame.Name = StringPool.GetString296();
+            pnlAgreementFrame.Radius = 20;
+            pnlAgreementFrame.Size = new Size(335, 405);
+            pnlAgreementFrame.TabIndex = 9;
+            pnlAgreementFrame.Thickness = 0f;
 
-            pnlDetailsAnother.AccessibleName = StringPool.GetString297();
-            pnlDetailsAnother.AutoScroll = true;
-            pnlDetailsAnother.BackColor = Color.FromArgb(36, 36, 36);
-            pnlDetailsAnother.BackgroundImage = (Image)resources.GetObject(StringPool.GetString298());
-            pnlDetailsAnother.BackgroundImageLayout = ImageLayout.Stretch;
-            pnlDetailsAnother.GradientBottomLeft = Color.FromArgb(36, 36, 36);
-            pnlDetailsAnother.GradientBottomRight = Color.FromArgb(36, 36, 36);
-            pnlDetailsAnother.GradientTopLeft = Color.FromArgb(36, 36, 36);
-            pnlDetailsAnother.GradientTopRight = Color.FromArgb(36, 36, 36);
-            pnlDetailsAnother.Location = new Point(0, 13);
-            pnlDetailsAnother.Margin = new Padding(0);
-            pnlDetailsAnother.Name = StringPool.GetString299();
-            pnlDetailsAnother.Quality = 10;
-            pnlDetailsAnother.Size = new Size(334, 392);
-            pnlDetailsAnother.TabIndex = 13;
+            pnlAgreementText.AccessibleName = StringPool.GetString297();
+            pnlAgreementText.AutoScroll = true;
+            pnlAgreementText.BackColor = Color.FromArgb(36, 36, 36);
+            pnlAgreementText.BackgroundImage = (Image)resources.GetObject(StringPool.GetString298());
+            pnlAgreementText.BackgroundImageLayout = ImageLayout.Stretch;
+            pnlAgreementText.GradientBottomLeft = Color.FromArgb(36, 36, 36);
+            pnlAgreementText.GradientBottomRight = Color.FromArgb(36, 36, 36);
+            pnlAgreementText.GradientTopLeft = Color.FromArgb(36, 36, 36);
+            pnlAgreementText.GradientTopRight = Color.FromArgb(36, 36, 36);
+            pnlAgreementText.Location = new Point(0, 13);
+            pnlAgreementText.Margin = new Padding(0);
+            pnlAgreementText.Name = StringPool.GetString299();
+            pnlAgreementText.Quality = 10;
+            pnlAgreementText.Size = new Size(334, 392);
+            pnlAgreementText.TabIndex = 13;
 
             pnlLogin.BackColor = Color.FromArgb(31, 31, 31);
             pnlLogin.BackgroundImage = Resources2.loginframe;
             pnlLogin.BackgroundImageLayout = ImageLayout.Stretch;
             pnlLogin.BorderColor = Color.Transparent;
             pnlLogin.Controls.Add(pbxRefreshCaptcha);
-            pnlLogin.Controls.Add(pbxLogo);
+            pnlLogin.Controls.Add(pbxCaptcha);
             pnlLogin.Controls.Add(lblCaptcha);
             pnlLogin.Controls.Add(txtCaptcha);
             pnlLogin.Controls.Add(chbRemeberMe);
@@ -726,14 +726,14 @@ namespace App.Forms
             pbxRefreshCaptcha.Size = new Size(24, 24);
             pbxRefreshCaptcha.TabIndex = 29;
             pbxRefreshCaptcha.TabStop = false;
-            pbxRefreshCaptcha.Click += new EventHandler(PictureCaptcha_Click);
+            pbxRefreshCaptcha.Click += new EventHandler(pbxRefreshCaptcha_Click);
 
-            pbxLogo.BackColor = Color.FromArgb(36, 36, 36);
-            pbxLogo.Location = new Point(106, 214);
-            pbxLogo.Name = StringPool.GetString304();
-            pbxLogo.Size = new Size(130, 30);
-            pbxLogo.TabIndex = 28;
-            pbxLogo.TabStop = false;
+            pbxCaptcha.BackColor = Color.FromArgb(36, 36, 36);
+            pbxCaptcha.Location = new Point(106, 214);
+            pbxCaptcha.Name = StringPool.GetString304();
+            pbxCaptcha.Size = new Size(130, 30);
+            pbxCaptcha.TabIndex = 28;
+            pbxCaptcha.TabStop = false;
 
             lblCaptcha.AutoSize = true;
             lblCaptcha.BackColor = Color.FromArgb(36, 36, 36);
@@ -915,12 +915,12 @@ namespace App.Forms
             ContractArea.ResumeLayout(false);
             pnlContractApproval.ResumeLayout(false);
             pnlContractApproval.PerformLayout();
-            pnlDetailsAnotherContainer.ResumeLayout(false);
-            pnlDetailsAnotherFrame.ResumeLayout(false);
+            pnlAgreementTrack.ResumeLayout(false);
+            pnlAgreementFrame.ResumeLayout(false);
             pnlLogin.ResumeLayout(false);
             pnlLogin.PerformLayout();
             ((ISupportInitialize)pbxRefreshCaptcha).EndInit();
-            ((ISupportInitialize)pbxLogo).EndInit();
+            ((ISupportInitialize)pbxCaptcha).EndInit();
             ((ISupportInitialize)pbxSeparator).EndInit();
             ResumeLayout(false);
         }

@@ -16,10 +16,10 @@ namespace App.Forms
 {
     public class RegisterForm : Form
     {
-        private readonly ScrollSynchronizer scrollSynchronizer = new ScrollSynchronizer(default(ButtonAction));
-        private bool _isScrollDown = false;
-        private bool _isContinue = true;
-        AlertManager nm;
+        private readonly ScrollSynchronizer scrollSynchronizer = new ScrollSynchronizer(ButtonAction.Primary);
+        private bool _isScrolledToEnd = false;
+        private bool _sendable = true;
+        AlertManager alertManager;
         System.ComponentModel.IContainer components;
 
         public RegisterForm()
@@ -34,9 +34,9 @@ namespace App.Forms
         {
             try
             {
-                // nm must be created before any alert. ShowError, the validation alerts and the
+                // alertManager must be created before any alert. ShowError, the validation alerts and the
                 // checkbox warning all dereference it.
-                nm = new AlertManager(formPanel);
+                alertManager = new AlertManager(formPanel);
                 AcceptButton = registerButton;
 
                 // The game list is loaded before the agreement, and the two run in sequence. A
@@ -47,13 +47,13 @@ namespace App.Forms
             catch { }
         }
 
-        private void ShowError(string str)
+        private void ShowError(string message)
         {
             // Error text is also appended to BugFinder.Message, so it builds up across attempts
             // and is included in a later crash write.
-            BugFinder.Message += str;
-            nm.ShowAlert(str, ThemeColors.Danger, 5);
-            _isContinue = true;
+            BugFinder.Message += message;
+            alertManager.ShowAlert(message, ThemeColors.Danger, 5);
+            _sendable = true;
         }
 
         private async Task GetAgreement()
@@ -94,20 +94,14 @@ namespace App.Forms
         {
             try
             {
-                List<MyGameListClientDto> temp = null;
+                List<MyGameListClientDto> games = null;
                 for (int i = 0; i < 3; i++)
                 {
                     var apiResponse = await ApiHelper<List<MyGameListClientDto>>.Get(StringPool.GetString767(), StringPool.GetString68(), false);
                     // Games whose name contains the filter string are dropped before use.
-                    temp = apiResponse.Item1?.data?.Where(x => !x.Name.Contains(StringPool.GetString765())).ToList();
-                    if (temp != null)
+                    games = apiResponse.Item1?.data?.Where(x => !x.Name.Contains(StringPool.GetString765())).ToList();
+                    if (games != null)
                         break;
-                }
-
-                if (temp != null)
-                {
-                    List<string> cbThe = new List<string>();
-                    temp.ForEach(x => { cbThe.Add(x.Name); });
                 }
             }
             catch { }
@@ -116,7 +110,7 @@ namespace App.Forms
         private async void RegisterButton_Click(object sender, EventArgs e)
         {
             // A second click during a pending registration is ignored silently.
-            if (!_isContinue)
+            if (!_sendable)
                 return;
 
             RegisterRequestDTO registerRequest = new RegisterRequestDTO
@@ -140,7 +134,7 @@ namespace App.Forms
             // on its own, not alongside the validation errors.
             if (!CaptchaGenerator.IsMatch(captchaTextBox.Text))
             {
-                nm.ShowAlert(StringPool.GetString781(), ThemeColors.Danger, 5);
+                alertManager.ShowAlert(StringPool.GetString781(), ThemeColors.Danger, 5);
                 return;
             }
 
@@ -148,21 +142,21 @@ namespace App.Forms
             // that the validator ran on emailTextBox and passwordTextBox only.
             if (emailTextBox.Text != emailConfirmTextBox.Text)
             {
-                nm.ShowAlert(StringPool.GetString820(), ThemeColors.Danger, 5);
+                alertManager.ShowAlert(StringPool.GetString820(), ThemeColors.Danger, 5);
                 return;
             }
 
             if (passwordTextBox.Text != passwordConfirmTextBox.Text)
             {
-                nm.ShowAlert(StringPool.GetString742(), ThemeColors.Danger, 5);
+                alertManager.ShowAlert(StringPool.GetString742(), ThemeColors.Danger, 5);
                 return;
             }
 
-            nm.ShowTimedAlert(StringPool.GetString743(), ThemeColors.Info);
+            alertManager.ShowTimedAlert(StringPool.GetString743(), ThemeColors.Info);
             // Blocks repeated submits while the request is in flight. ShowError turns it back on
             // for every failure path. On success it stays false because this form is replaced by
             // the login form.
-            _isContinue = false;
+            _sendable = false;
 
             try
             {
@@ -179,7 +173,7 @@ namespace App.Forms
 
                 if (apiResponse.Item2 == HttpStatusCode.OK)
                 {
-                    nm.ShowAlert(StringPool.GetString822(), ThemeColors.Success, 5);
+                    alertManager.ShowAlert(StringPool.GetString822(), ThemeColors.Success, 5);
                     // The navigation runs right after the success alert, so that alert belongs to
                     // this form's panel.
                     FormHost.ShowForm(new LoginForm(StringPool.GetString823()));
@@ -219,7 +213,7 @@ namespace App.Forms
             scrollSynchronizer.Attach(contractPanel, scrollThumb, scrollTrack);
         }
 
-        private void OnMouseDown(object Object, MouseEventArgs ex)
+        private void ScrollThumb_MouseMove(object sender, MouseEventArgs e)
         {
             // Treats the agreement as read once the scroll position is within 30 pixels of the
             // bottom. For example, with Maximum 900 and a panel height 475, any Value of 395 or
@@ -227,7 +221,7 @@ namespace App.Forms
             // near the end sets the flag.
             if (contractPanel.VerticalScroll.Value + 30 >= contractPanel.VerticalScroll.Maximum - contractPanel.Height)
             {
-                _isScrollDown = true;
+                _isScrolledToEnd = true;
                 agreeCheckbox.Checked = true;
             }
         }
@@ -238,7 +232,7 @@ namespace App.Forms
             // example, with Maximum 900 and height 475, Value must be exactly 426.
             if (contractPanel.VerticalScroll.Value - 1 == contractPanel.VerticalScroll.Maximum - contractPanel.Height)
             {
-                _isScrollDown = true;
+                _isScrolledToEnd = true;
                 agreeCheckbox.Checked = true;
             }
         }
@@ -264,9 +258,9 @@ namespace App.Forms
         private void AgreeCheckbox_CheckedChanged(object sender, EventArgs e)
         {
             // Both the checkbox click and the agree button are routed here, so the box follows
-            // _isScrollDown rather than the user's click. Until the agreement has been scrolled to
+            // _isScrolledToEnd rather than the user's click. Until the agreement has been scrolled to
             // the end, a click is reverted and the agreement panel is shown again with a warning.
-            if (_isScrollDown)
+            if (_isScrolledToEnd)
             {
                 agreeCheckbox.Checked = true;
                 agreementContainer.Visible = false;
@@ -276,7 +270,7 @@ namespace App.Forms
                 agreeCheckbox.Checked = false;
                 agreementContainer.Visible = true;
                 agreementContainer.BringToFront();
-                nm.ShowAlert(StringPool.GetString286(), ThemeColors.Warning, 5);
+                alertManager.ShowAlert(StringPool.GetString286(), ThemeColors.Warning, 5);
             }
         }
 
@@ -428,7 +422,7 @@ namespace App.Forms
             this.scrollThumb.Name = StringPool.GetString181();
             this.scrollThumb.Size = new System.Drawing.Size(17, 40);
             this.scrollThumb.TabIndex = 5;
-            this.scrollThumb.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnMouseDown);
+            this.scrollThumb.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ScrollThumb_MouseMove);
             // 
             // agreementPanel
             // 
@@ -803,7 +797,7 @@ namespace App.Forms
 
         private void ShowValidationError(ValidationFailure validationFailure)
         {
-            nm.ShowAlert(validationFailure.ErrorMessage, ThemeColors.Danger, 5);
+            alertManager.ShowAlert(validationFailure.ErrorMessage, ThemeColors.Danger, 5);
         }
 
         private App.Forms.RoundedPanel formPanel;
