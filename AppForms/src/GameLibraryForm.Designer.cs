@@ -211,7 +211,7 @@ namespace App.Forms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FmOyunlar";
             this.Text = "FmOyunlar";
-            this.Load += new System.EventHandler(this.FmOyunlar_Load);
+            this.Load += new System.EventHandler(this.GameLibraryForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.newFlowLayoutPanel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);

@@ -22,7 +22,7 @@ namespace App.Forms
         private static Panel _lastPanelHovered;
         private List<MyGameListClientDto> oyunTablosu;
         private List<BuyGameCard> gamePanels;
-        private AlertManager dialog;
+        private AlertManager alertManager;
         private readonly ScrollSynchronizer _scrollSynchronizer = new ScrollSynchronizer(ButtonAction.None);
         public GameLibraryForm()
         {
@@ -31,12 +31,12 @@ namespace App.Forms
             pictureBox4.Image = Resources2.loading;
         }
         //Sayfa açıldığında
-        private async void FmOyunlar_Load(object sender, EventArgs e)
+        private async void GameLibraryForm_Load(object sender, EventArgs e)
         {
             // Search stays off until the list is set and the cards are built, so a filter cannot
             // run against a half-built panel.
             GameListFilter.DisableSearch();
-            dialog = new AlertManager(newFlowLayoutPanel1);
+            alertManager = new AlertManager(newFlowLayoutPanel1);
             var response = await ApiHelper<List<MyGameListClientDto>>.Get(StringPool.GetString767(), StringPool.GetString68(), false).ConfigureAwait(true);
             // Both filters use null-conditional calls, so a failed or empty response leaves
             // oyunTablosu null. ShowGames then shows the "no games" label instead of cards.
@@ -54,13 +54,13 @@ namespace App.Forms
             ShowGames(oyunTablosu);
             pictureBox4.Visible = false;
         }
-        public async void ShowGames(List<MyGameListClientDto> forms)
+        public async void ShowGames(List<MyGameListClientDto> games)
         {
             gamePanels = new List<BuyGameCard>();
             // Free games sort first, because false orders before true, then by name. The load
             // handler already sorts the same way; sorting again keeps any list passed in from
             // outside in the same order as its cards.
-            oyunTablosu = forms?.OrderBy(game => game.Price != 0).ThenBy(game => game.Name).ToList();
+            oyunTablosu = games?.OrderBy(game => game.Price != 0).ThenBy(game => game.Name).ToList();
             // This clears the old cards and the "no games" label, along with the loading picture
             // and login card that the designer placed in panel4.
             panel4.Controls.Clear();
@@ -152,7 +152,7 @@ namespace App.Forms
             else
             {
                 #region display no games info
-                Label blgbile = new Label()
+                Label emptyListLabel = new Label()
                 {
                     Text = StringPool.GetString739(),
                     AccessibleDescription = StringPool.GetString739(),
@@ -164,14 +164,14 @@ namespace App.Forms
                     TextAlign = ContentAlignment.MiddleCenter,
                     Visible = true,
                 };
-                panel4.Controls.Add(blgbile);
+                panel4.Controls.Add(emptyListLabel);
                 #endregion
             }
 
             // Photos load only after every card exists, so the page lays out first and then images
             // fill in one by one.
             await GetGamePhotos().ConfigureAwait(true);
-            DisplayShadow();
+            AttachScroll();
         }
         private void CheckBuyButton(MyGameListClientDto game, BuyGameCard panel)
         {
@@ -289,16 +289,16 @@ namespace App.Forms
             int index = 0;
             foreach (var game in gamePanels)
             {
-                Image file = null;
+                Image photo = null;
                 // The photo list follows oyunTablosu by index, so gamePanels and oyunTablosu have
                 // to keep the same order and count. ShowGames builds both from the same sorted
                 // list, which keeps them in step.
                 if (oyunTablosu[index].Photos.Count != 0)
-                    file = await ImageCache.LoadPhotoAsync(oyunTablosu[index].Photos?.FirstOrDefault(x => x.IsMain)?.PhotoUrl).ConfigureAwait(true);
+                    photo = await ImageCache.LoadPhotoAsync(oyunTablosu[index].Photos?.FirstOrDefault(x => x.IsMain)?.PhotoUrl).ConfigureAwait(true);
                 // The background image is cleared so a game with no main photo shows an empty box.
-                // In that case file is null.
+                // In that case photo is null.
                 game.GamePhoto.BackgroundImage = null;
-                game.GamePhoto.Image = file;
+                game.GamePhoto.Image = photo;
                 index++;
             }
         }
@@ -331,7 +331,7 @@ namespace App.Forms
                 {
                     // The pending request triggers a warning shown for 5. The user data and the
                     // form are then refreshed so the card shows its current state.
-                    dialog.ShowAlert(StringPool.GetString770(), ThemeColors.Warning, 5);
+                    alertManager.ShowAlert(StringPool.GetString770(), ThemeColors.Warning, 5);
                     await UsersMeHelper.RefreshUsersMeAsync();
                     FormHost.RefreshForm();
                 }
@@ -368,7 +368,7 @@ namespace App.Forms
             }
             else
             {
-                dialog.ShowAlert("Oyun isteğiniz alınamadı, lütfen tekrar deneyin.", ThemeColors.Danger, 5);
+                alertManager.ShowAlert("Oyun isteğiniz alınamadı, lütfen tekrar deneyin.", ThemeColors.Danger, 5);
             }
         }
 
@@ -411,7 +411,7 @@ namespace App.Forms
             }
         }
 
-        private void DisplayShadow()
+        private void AttachScroll()
         {
             // This links panel4's scroll position to the thumb panel1 inside the track panel2.
             _scrollSynchronizer.Attach(panel4, panel1, panel2);

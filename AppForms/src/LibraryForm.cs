@@ -307,17 +307,17 @@ namespace App.Forms
 
                     try
                     {
-                        var fol = GameButtonBinder.Game.GameListClientDto.SubDirectory == null ? new List<string> { StringPool.GetString68() }.ToArray() : GameButtonBinder.Game.GameListClientDto.SubDirectory.Split(new char[] { '|' });
+                        var subDirectories = GameButtonBinder.Game.GameListClientDto.SubDirectory == null ? new[] { StringPool.GetString68() } : GameButtonBinder.Game.GameListClientDto.SubDirectory.Split(new char[] { '|' });
 
-                        foreach (var f in fol)
+                        foreach (var subDirectory in subDirectories)
                         {
-                            gameFileDownloadPath = Path.Combine(dialog.FileName, f);
+                            gameFileDownloadPath = Path.Combine(dialog.FileName, subDirectory);
                             selectedFolder = dialog.FileName;
 
-                            var Sub = GameButtonBinder.Game.GameListClientDto.ExeName.Split(new char[] { '|' });
-                            foreach (var d in Sub)
+                            var exeNames = GameButtonBinder.Game.GameListClientDto.ExeName.Split(new char[] { '|' });
+                            foreach (var exeName in exeNames)
                             {
-                                var gameFile = Path.Combine(gameFileDownloadPath, d ?? StringPool.GetString68());
+                                var gameFile = Path.Combine(gameFileDownloadPath, exeName ?? StringPool.GetString68());
 
                                 if (Directory.Exists(gameFile))
                                 {
@@ -400,8 +400,7 @@ namespace App.Forms
             {
                 if (e.Error != null)
                     throw e.Error;
-                string ExtractLocation = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, GameButtonBinder.Game.GameListClientDto.Name.ToLower().Replace(':', '-').Trim() + StringPool.GetString322());
-                string PATHDB = installPath;
+                string archivePath = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, GameButtonBinder.Game.GameListClientDto.Name.ToLower().Replace(':', '-').Trim() + StringPool.GetString322());
 
                 using var process = Process.Start(new ProcessStartInfo()
                 {
@@ -419,22 +418,22 @@ namespace App.Forms
 
                 if (GameButtonBinder.Game.GameListClientDto.installationInstructions != null && GameButtonBinder.Game.GameListClientDto.installationInstructions != StringPool.GetString68())
                 {
-                    File.WriteAllText(Path.Combine(PATHDB, StringPool.GetString815()), GameButtonBinder.Game.GameListClientDto.installationInstructions);
+                    File.WriteAllText(Path.Combine(installPath, StringPool.GetString815()), GameButtonBinder.Game.GameListClientDto.installationInstructions);
                 }
 
-                ProcessStartInfo p = new ProcessStartInfo()
+                ProcessStartInfo setupInfo = new ProcessStartInfo()
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
-                    WorkingDirectory = PATHDB
+                    WorkingDirectory = installPath
                 };
-                p.FileName = Path.Combine(PATHDB, GameButtonBinder.Game.GameListClientDto.ProcessName != null ? GameButtonBinder.Game.GameListClientDto.ProcessName : StringPool.GetString68());
-                p.CreateNoWindow = true;
+                setupInfo.FileName = Path.Combine(installPath, GameButtonBinder.Game.GameListClientDto.ProcessName != null ? GameButtonBinder.Game.GameListClientDto.ProcessName : StringPool.GetString68());
+                setupInfo.CreateNoWindow = true;
 
-                using var setup = Process.Start(p);
+                using var setup = Process.Start(setupInfo);
                 setup?.WaitForExit();
 
-                File.Delete(ExtractLocation);
+                File.Delete(archivePath);
 
                 GameButtonBinder.Game.UserGameClientDto.State = (short)GameState.OnInstalled;
 
@@ -463,10 +462,9 @@ namespace App.Forms
                 progressTextTimer.Start();
             }));
 
-            string ExtractLocation = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, GameButtonBinder.Game.GameListClientDto.Name.ToLower().Replace(':', '-').Trim() + StringPool.GetString322());
-            string PATHDB = installPath;
+            string archivePath = Path.Combine(Directory.GetParent(Application.LocalUserAppDataPath).FullName, GameButtonBinder.Game.GameListClientDto.Name.ToLower().Replace(':', '-').Trim() + StringPool.GetString322());
 
-            ExtractArchive(ExtractLocation, PATHDB);
+            ExtractArchive(archivePath, installPath);
             Invoke(new MethodInvoker(() => progressCard.Visible = false));
         }
 
@@ -628,10 +626,10 @@ namespace App.Forms
         {
             try
             {
-                int alias = 0; int alias1 = 0;
+                int column = 0; int row = 0;
                 games?.ForEach(item =>
                 {
-                    GameCard card = new GameCard(item, alias, alias1);
+                    GameCard card = new GameCard(item, column, row);
 
                     SetActiveButton(item.UserGameClientDto.State, card);
                     card.HoverPanel.DetailsButton = card.DetailsButton;
@@ -639,10 +637,10 @@ namespace App.Forms
                     card.HoverPanel?.ArrangeButtons();
                     AddCardControls(card);
                     gameCards.Add(card);
-                    if (++alias == 6)
+                    if (++column == 6)
                     {
-                        alias1++;
-                        alias = 0;
+                        row++;
+                        column = 0;
                     }
                 });
                 loadingPicture.Visible = false;
@@ -726,9 +724,9 @@ namespace App.Forms
                 foreach (var item in gameCards)
                 {
                     var photo = games[index].GameListClientDto.Photos?.FirstOrDefault(x => x.IsMain)?.PhotoUrl;
-                    Image Gamephoto = await ImageCache.LoadPhotoAsync(photo).ConfigureAwait(true);
+                    Image gamePhoto = await ImageCache.LoadPhotoAsync(photo).ConfigureAwait(true);
                     item.GamePhoto.BackgroundImage = null;
-                    item.GamePhoto.Image = Gamephoto;
+                    item.GamePhoto.Image = gamePhoto;
                     index++;
                 }
             }

@@ -20,7 +20,7 @@ namespace Launcher.GameCards
         public GameButton UpdateButton { get => updateButton; set => updateButton = value; }
 
         private BunifuElipse buttonElipse = new BunifuElipse();
-        public GameCard(GameEntry game, int _x, int _y)
+        public GameCard(GameEntry game, int column, int row)
         {
             // properties
             this.Game = game;
@@ -31,7 +31,7 @@ namespace Launcher.GameCards
                 BackColor = Color.Transparent,
                 BackgroundImage = Resources2.kutuphaneframe,
                 BackgroundImageLayout = ImageLayout.Stretch,
-                Location = new Point(_x * 185, _y * 295),
+                Location = new Point(column * 185, row * 295),
                 Size = new Size(190, 275),
             };
 
