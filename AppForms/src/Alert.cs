@@ -68,13 +68,13 @@ namespace App.Forms
         /// index 0 sits 20 px from the right edge (270 minus the 250 px width) and 15 px from the
         /// bottom. Each higher index is 60 px further up: a 50 px height plus a 10 px gap.
         /// </summary>
-        public Alert(string message, Color color, int index, Control des, int time = 5)
+        public Alert(string message, Color color, int index, Control container, int time = 5)
         {
             //Panel
             AlertContainerPanel = new RoundedPanel
             {
                 BackColor = color,
-                Location = new Point(des.Width - 270, des.Height - 65 - (index * 60)),
+                Location = new Point(container.Width - 270, container.Height - 65 - (index * 60)),
                 Margin = new Padding(0),
                 Size = new Size(250, 50),
                 Radius = 10,

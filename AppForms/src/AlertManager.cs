@@ -13,10 +13,10 @@ namespace App.Forms
     {
         private readonly List<Alert> alerts;
         private readonly Control container;
-        public AlertManager(Control des)
+        public AlertManager(Control container)
         {
             alerts = new List<Alert>();
-            container = des;
+            this.container = container;
         }
 
         /// <summary>
@@ -83,16 +83,16 @@ namespace App.Forms
             RemoveAlert(lastAleart);
         }
 
-        private void OnAlertClick(object des, EventArgs e)
+        private void OnAlertClick(object sender, EventArgs e)
         {
-            var label = (des as Label);
+            var label = (sender as Label);
             var aleart = alerts.Find(n => n.AlertMessage == label);
             RemoveAlert(aleart);
         }
 
-        private void OnDisplayTimerTick(object des, EventArgs e)
+        private void OnDisplayTimerTick(object sender, EventArgs e)
         {
-            var timer = (des as Timer);
+            var timer = (sender as Timer);
             var aleart = alerts.Find(n => n.DisplayTimer == timer);
             if (aleart.IsExpired())
             {
@@ -103,9 +103,9 @@ namespace App.Forms
         /// When the text ends with the pooled three-character suffix, that suffix is removed;
         /// otherwise the other pooled string is appended, so the text cycles.
         /// </summary>
-        private void OnTextTimerTick(object des, EventArgs e)
+        private void OnTextTimerTick(object sender, EventArgs e)
         {
-            var timer = (des as Timer);
+            var timer = (sender as Timer);
             var aleart = alerts.Find(n => n.DisplayTimer == timer);
             if (aleart.AlertMessage.Text.Substring(aleart.AlertMessage.Text.Length - 3) == StringPool.GetString325())
             {

@@ -37,7 +37,7 @@ namespace App.Forms
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.sScrollControl1 = new App.Forms.CompositedGradientPanel();
+            this.scrollPanel = new App.Forms.CompositedGradientPanel();
             this.dropShadowNavbar = new System.Windows.Forms.PictureBox();
             this.customPanel1.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -64,7 +64,7 @@ namespace App.Forms
             this.panel1.BackgroundImage = global::App.Forms.Resources2.formframe;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel1.Controls.Add(this.panel3);
-            this.panel1.Controls.Add(this.sScrollControl1);
+            this.panel1.Controls.Add(this.scrollPanel);
             this.panel1.Location = new System.Drawing.Point(365, 0);
             this.panel1.Margin = new System.Windows.Forms.Padding(0);
             this.panel1.Name = StringPool.GetString179();
@@ -90,23 +90,23 @@ namespace App.Forms
             this.panel2.Size = new System.Drawing.Size(17, 40);
             this.panel2.TabIndex = 5;
             // 
-            // sScrollControl1
+            // scrollPanel
             // 
-            this.sScrollControl1.AccessibleName = StringPool.GetString142();
-            this.sScrollControl1.AutoScroll = true;
-            this.sScrollControl1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
-            this.sScrollControl1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(StringPool.GetString239())));
-            this.sScrollControl1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.sScrollControl1.GradientBottomLeft = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
-            this.sScrollControl1.GradientBottomRight = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
-            this.sScrollControl1.GradientTopLeft = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
-            this.sScrollControl1.GradientTopRight = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
-            this.sScrollControl1.Location = new System.Drawing.Point(45, 44);
-            this.sScrollControl1.Margin = new System.Windows.Forms.Padding(0);
-            this.sScrollControl1.Name = StringPool.GetString240();
-            this.sScrollControl1.Quality = 10;
-            this.sScrollControl1.Size = new System.Drawing.Size(390, 540);
-            this.sScrollControl1.TabIndex = 4;
+            this.scrollPanel.AccessibleName = StringPool.GetString142();
+            this.scrollPanel.AutoScroll = true;
+            this.scrollPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
+            this.scrollPanel.BackgroundImage = ((System.Drawing.Image)(resources.GetObject(StringPool.GetString239())));
+            this.scrollPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.scrollPanel.GradientBottomLeft = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
+            this.scrollPanel.GradientBottomRight = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
+            this.scrollPanel.GradientTopLeft = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
+            this.scrollPanel.GradientTopRight = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(36)))), ((int)(((byte)(36)))));
+            this.scrollPanel.Location = new System.Drawing.Point(45, 44);
+            this.scrollPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.scrollPanel.Name = StringPool.GetString240();
+            this.scrollPanel.Quality = 10;
+            this.scrollPanel.Size = new System.Drawing.Size(390, 540);
+            this.scrollPanel.TabIndex = 4;
             // 
             // dropShadowNavbar
             // 

@@ -15,7 +15,7 @@ namespace App.Forms
         private RoundedPanel customPanel1;
         private PictureBox dropShadowNavbar;
         private Panel panel1;
-        private CompositedGradientPanel sScrollControl1;
+        private CompositedGradientPanel scrollPanel;
         private Panel panel2;
         private Panel panel3;
 
@@ -30,10 +30,10 @@ namespace App.Forms
         /// </summary>
         private void FaqForm_Load(object sender, EventArgs e)
         {
-            var panelsToAdd = FillPanelsToAdd();
-            var labelsToAdd = FillLabelsToAdd(panelsToAdd);
+            var faqItems = BuildFaqItems();
+            var labelsToAdd = BuildLabels(faqItems);
 
-            Fillsscroll(labelsToAdd);
+            AddToScrollPanel(labelsToAdd);
             AttachScrollBar();
         }
 
@@ -41,83 +41,83 @@ namespace App.Forms
         /// Builds the twelve question and answer pairs; list order is the display order, top to
         /// bottom.
         /// </summary>
-        private List<FaqItem> FillPanelsToAdd()
+        private List<FaqItem> BuildFaqItems()
         {
-            var panelsToAdd = new List<FaqItem>();
+            var faqItems = new List<FaqItem>();
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString215(),
                 Answer = StringPool.GetString216()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString217(),
                 Answer = StringPool.GetString218()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString219(),
                 Answer = StringPool.GetString220()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString221(),
                 Answer = StringPool.GetString222()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString223(),
                 Answer = StringPool.GetString224()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString225(),
                 Answer = StringPool.GetString226()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString227(),
                 Answer = StringPool.GetString228()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString229(),
                 Answer = StringPool.GetString230()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString231(),
                 Answer = StringPool.GetString232()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString233(),
                 Answer = StringPool.GetString234()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString235(),
                 Answer = StringPool.GetString236()
             });
 
-            panelsToAdd.Add(new FaqItem
+            faqItems.Add(new FaqItem
             {
                 Question = StringPool.GetString237(),
                 Answer = StringPool.GetString238()
             });
 
-            return panelsToAdd;
+            return faqItems;
         }
 
         /// <summary>
@@ -125,25 +125,25 @@ namespace App.Forms
         /// answer, each answer 5 pixels below its question. With AutoSize and a fixed width of 370,
         /// PreferredSize.Height grows with wrapped lines, so positions follow the text length.
         /// </summary>
-        private List<Label> FillLabelsToAdd(List<FaqItem> panelsToAdd)
+        private List<Label> BuildLabels(List<FaqItem> faqItems)
         {
-            // Counts labels already added, so label - 1 is always the last one placed; it is
+            // Counts labels already added, so labelCount - 1 is always the last one placed; it is
             // incremented once per label.
-            var label = 0;
+            var labelCount = 0;
             var labelsToAdd = new List<Label>();
             // Both fonts are shared by every label, so all questions and all answers must look
             // alike; a per-item change needs its own Font.
             var questionFont = new Font(StringPool.GetString175(), 12.0f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
             var answerFont = new Font(StringPool.GetString175(), 11.0f, FontStyle.Regular, GraphicsUnit.Point, (byte)162);
 
-            panelsToAdd.ForEach((answeredQuestion) =>
+            faqItems.ForEach((answeredQuestion) =>
             {
                 var question = new Label
                 {
                     AutoSize = true,
                     Font = questionFont,
                     ForeColor = Color.FromArgb(11, 212, 166),
-                    Location = new Point(0, label == 0 ? 0 : labelsToAdd[label - 1].Location.Y + labelsToAdd[label - 1].PreferredSize.Height + 30),
+                    Location = new Point(0, labelCount == 0 ? 0 : labelsToAdd[labelCount - 1].Location.Y + labelsToAdd[labelCount - 1].PreferredSize.Height + 30),
                     Margin = new Padding(0),
                     MaximumSize = new Size(370, 0),
                     MinimumSize = new Size(370, 0),
@@ -154,7 +154,7 @@ namespace App.Forms
                 };
                 labelsToAdd.Add(question);
 
-                System.Threading.Interlocked.Increment(ref label);
+                labelCount++;
 
                 var answer = new Label
                 {
@@ -172,7 +172,7 @@ namespace App.Forms
                 };
                 labelsToAdd.Add(answer);
 
-                System.Threading.Interlocked.Increment(ref label);
+                labelCount++;
             });
 
             return labelsToAdd;
@@ -182,17 +182,17 @@ namespace App.Forms
         /// Adds the labels to the scroll panel in list order; their locations are already set, so
         /// order does not affect layout.
         /// </summary>
-        private void Fillsscroll(List<Label> controls)
+        private void AddToScrollPanel(List<Label> controls)
         {
             controls.ForEach((control) =>
             {
-                sScrollControl1.Controls.Add(control);
+                scrollPanel.Controls.Add(control);
             });
         }
 
         private void AttachScrollBar()
         {
-            _scrollSynchronizer.Attach(sScrollControl1, panel2, panel3);
+            _scrollSynchronizer.Attach(scrollPanel, panel2, panel3);
         }
     }
 }

@@ -28,42 +28,42 @@ namespace App.Forms
         /// Each icon swaps to its hover image on enter and restores the normal image on leave, so
         /// the two handlers of a pair must use matching resources.
         /// </summary>
-        private void FacebookPictureBox_MouseEnter(object des, EventArgs d)
+        private void FacebookPictureBox_MouseEnter(object sender, EventArgs e)
         {
             facebookPictureBox.Image = Resources2.fb_hover;
         }
 
-        private void FacebookPictureBox_MouseLeave(object des, EventArgs d)
+        private void FacebookPictureBox_MouseLeave(object sender, EventArgs e)
         {
             facebookPictureBox.Image = Resources2.fb_normal;
         }
 
-        private void InstagramPictureBox_MouseEnter(object des, EventArgs d)
+        private void InstagramPictureBox_MouseEnter(object sender, EventArgs e)
         {
             instagramPictureBox.Image = Resources2.insta_hover;
         }
 
-        private void InstagramPictureBox_MouseLeave(object des, EventArgs d)
+        private void InstagramPictureBox_MouseLeave(object sender, EventArgs e)
         {
             instagramPictureBox.Image = Resources2.insta_normal;
         }
 
-        private void YoutubePictureBox_MouseEnter(object des, EventArgs d)
+        private void YoutubePictureBox_MouseEnter(object sender, EventArgs e)
         {
             youtubePictureBox.Image = Resources2.yt_hover;
         }
 
-        private void YoutubePictureBox_MouseLeave(object des, EventArgs d)
+        private void YoutubePictureBox_MouseLeave(object sender, EventArgs e)
         {
             youtubePictureBox.Image = Resources2.yt_normal;
         }
 
-        private void DiscordPictureBox_MouseEnter(object des, EventArgs d)
+        private void DiscordPictureBox_MouseEnter(object sender, EventArgs e)
         {
             discordPictureBox.Image = Resources2.dc_hover;
         }
 
-        private void DiscordPictureBox_MouseLeave(object des, EventArgs d)
+        private void DiscordPictureBox_MouseLeave(object sender, EventArgs e)
         {
             discordPictureBox.Image = Resources2.dc_normal;
         }
@@ -72,27 +72,27 @@ namespace App.Forms
         /// Process.Start hands the pooled string to the shell, which opens it with the default
         /// handler for that target.
         /// </summary>
-        private void WebsiteLabel_Click(object des, EventArgs d)
+        private void WebsiteLabel_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(StringPool.GetString400());
         }
 
-        private void FacebookPictureBox_Click(object des, EventArgs d)
+        private void FacebookPictureBox_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(StringPool.GetString401());
         }
 
-        private void InstagramPictureBox_Click(object des, EventArgs d)
+        private void InstagramPictureBox_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(StringPool.GetString402());
         }
 
-        private void YoutubePictureBox_Click(object des, EventArgs d)
+        private void YoutubePictureBox_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(StringPool.GetString403());
         }
 
-        private void DiscordPictureBox_Click(object des, EventArgs d)
+        private void DiscordPictureBox_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process.Start(StringPool.GetString404());
         }

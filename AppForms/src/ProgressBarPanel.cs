@@ -17,7 +17,7 @@ namespace App.Forms
         public Panel BottomPercentagePanel { get => bottomPercentagePanel; set => bottomPercentagePanel = value; }
         public Panel UpperPercentagePanel { get => upperPercentagePanel; set => upperPercentagePanel = value; }
 
-        public void CreateOuterPanel(int _width)
+        public void CreateOuterPanel(int width)
         {
             OuterPanel = new RoundedPanel
             {
@@ -25,13 +25,13 @@ namespace App.Forms
                 Dock = DockStyle.Top,
                 Location = new Point(0, 0),
                 Padding = new Padding(5, 10, 15, 0),
-                Size = new Size(_width, 45)
+                Size = new Size(width, 45)
             };
         }
 
         public void CreateNameLabel(string text, int progress)
         {
-            Label label = new Label
+            NameLabel = new Label
             {
                 AutoSize = true,
                 BackColor = Color.Transparent,
@@ -44,12 +44,11 @@ namespace App.Forms
                 Text = (text.Length > 30 ? text.Substring(0, 27) + StringPool.GetString325() :
                     text) + (progress == 99 ? StringPool.bko() : StringPool.bkn() + progress.ToString())
             };
-            NameLabel = label;
         }
 
         public void CreateBottomPercentagePanel()
         {
-            Panel panel = new Panel
+            BottomPercentagePanel = new Panel
             {
                 BackColor = Color.FromArgb(36, 36, 36),
                 Dock = DockStyle.Top,
@@ -57,8 +56,6 @@ namespace App.Forms
                 Name = StringPool.bkp(),
                 Size = new Size(this.OuterPanel.Width, 10)
             };
-
-            BottomPercentagePanel = panel;
         }
 
         public void CreateUpperPercentagePanel(int progress)

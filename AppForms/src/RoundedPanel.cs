@@ -113,7 +113,7 @@ namespace App.Forms
             Region = new Region(formPath);
         }
 
-        private void ____DrawBorder(Graphics graph)
+        private void __DrawBorder(Graphics graph)
         {
             graph.DrawArc(__pen,
                 new Rectangle(0, 0,
@@ -146,7 +146,7 @@ namespace App.Forms
 
         private void __DrawRegion(Graphics graph)
         {
-            ____DrawBorder(graph);
+            __DrawBorder(graph);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -32,7 +32,7 @@ namespace App.Forms
         /// <summary>
         /// The scrollable range of the container in pixels.
         /// </summary>
-        int __contentToSliderRate;
+        int __contentScrollRange;
         /// <summary>
         /// The place of the slider in pixels.
         /// </summary>
@@ -252,19 +252,19 @@ namespace App.Forms
         {
             // Maximum plus one is the full content length; subtracting the visible height leaves
             // the scrollable distance, e.g. 999 + 1 - 400 = 600.
-            __contentToSliderRate = __containerPanel.VerticalScroll.Maximum + 1 - __containerPanel.Height;
+            __contentScrollRange = __containerPanel.VerticalScroll.Maximum + 1 - __containerPanel.Height;
         }
 
         void __UpdateContainerContentMaximumHorizontal()
         {
-            __contentToSliderRate = __containerPanel.HorizontalScroll.Maximum + 1 - __containerPanel.Width;
+            __contentScrollRange = __containerPanel.HorizontalScroll.Maximum + 1 - __containerPanel.Width;
         }
 
         float __GetContentToSliderRate()
         {
             // When the slider fills the track the divisor is zero and float division yields
             // infinity or NaN rather than throwing.
-            return ((float)__contentToSliderRate / (float)__maxTopOfThePanel);
+            return ((float)__contentScrollRange / __maxTopOfThePanel);
         }
 
         void __UpdateScrollerAssets()
@@ -275,7 +275,7 @@ namespace App.Forms
 
         float __GetContentToSliderRateHorizontal()
         {
-            return ((float)__contentToSliderRate / (float)__maxTopOfThePanel);
+            return ((float)__contentScrollRange / __maxTopOfThePanel);
         }
 
         void __UpdateScrollerAssetsHorizontal()

@@ -31,7 +31,6 @@ namespace App.Forms
         private void WelcomeForm_Load(object sender, EventArgs e)
         {
             bunifuElipse.ApplyElipse(gotoClientButton, 10);
-            bunifuElipse.ApplyElipse(gotoClientButton, 10);
         }
 
         /// <summary>
