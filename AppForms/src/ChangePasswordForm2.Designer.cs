@@ -29,14 +29,14 @@ namespace App.Forms
         private void InitializeComponent()
         {
             this.DropShadow = new System.Windows.Forms.PictureBox();
-            this.bunifuElipse1 = new RoundedPanel();
-            this.bunifuGradientPanel1 = new RoundedPanel();
+            this.formPanel = new RoundedPanel();
+            this.framePanel = new RoundedPanel();
             this.btnforgotpass = new System.Windows.Forms.Button();
             this.txtmail = new Bunifu.Framework.UI.BunifuMetroTextbox();
             this.lblmail = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.DropShadow)).BeginInit();
-            this.bunifuElipse1.SuspendLayout();
-            this.bunifuGradientPanel1.SuspendLayout();
+            this.formPanel.SuspendLayout();
+            this.framePanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // DropShadow
@@ -51,35 +51,35 @@ namespace App.Forms
             this.DropShadow.TabIndex = 7;
             this.DropShadow.TabStop = false;
             // 
-            // bunifuElipse1
+            // formPanel
             // 
-            this.bunifuElipse1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
-            this.bunifuElipse1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
-            this.bunifuElipse1.Controls.Add(this.bunifuGradientPanel1);
-            this.bunifuElipse1.Location = new System.Drawing.Point(20, 20);
-            this.bunifuElipse1.Margin = new System.Windows.Forms.Padding(0);
-            this.bunifuElipse1.Name = "bunifuElipse1";
-            this.bunifuElipse1.Radius = 20;
-            this.bunifuElipse1.Size = new System.Drawing.Size(1200, 628);
-            this.bunifuElipse1.TabIndex = 8;
-            this.bunifuElipse1.Thickness = 1F;
+            this.formPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
+            this.formPanel.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
+            this.formPanel.Controls.Add(this.framePanel);
+            this.formPanel.Location = new System.Drawing.Point(20, 20);
+            this.formPanel.Margin = new System.Windows.Forms.Padding(0);
+            this.formPanel.Name = "formPanel";
+            this.formPanel.Radius = 20;
+            this.formPanel.Size = new System.Drawing.Size(1200, 628);
+            this.formPanel.TabIndex = 8;
+            this.formPanel.Thickness = 1F;
             // 
-            // bunifuGradientPanel1
+            // framePanel
             // 
-            this.bunifuGradientPanel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
-            this.bunifuGradientPanel1.BackgroundImage = global::App.Forms.Resources2.loginframe;
-            this.bunifuGradientPanel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.bunifuGradientPanel1.BorderColor = System.Drawing.Color.Transparent;
-            this.bunifuGradientPanel1.Controls.Add(this.btnforgotpass);
-            this.bunifuGradientPanel1.Controls.Add(this.txtmail);
-            this.bunifuGradientPanel1.Controls.Add(this.lblmail);
-            this.bunifuGradientPanel1.Location = new System.Drawing.Point(430, 200);
-            this.bunifuGradientPanel1.Margin = new System.Windows.Forms.Padding(0);
-            this.bunifuGradientPanel1.Name = "bunifuGradientPanel1";
-            this.bunifuGradientPanel1.Radius = 20;
-            this.bunifuGradientPanel1.Size = new System.Drawing.Size(341, 229);
-            this.bunifuGradientPanel1.TabIndex = 4;
-            this.bunifuGradientPanel1.Thickness = 0F;
+            this.framePanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(31)))), ((int)(((byte)(31)))), ((int)(((byte)(31)))));
+            this.framePanel.BackgroundImage = global::App.Forms.Resources2.loginframe;
+            this.framePanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.framePanel.BorderColor = System.Drawing.Color.Transparent;
+            this.framePanel.Controls.Add(this.btnforgotpass);
+            this.framePanel.Controls.Add(this.txtmail);
+            this.framePanel.Controls.Add(this.lblmail);
+            this.framePanel.Location = new System.Drawing.Point(430, 200);
+            this.framePanel.Margin = new System.Windows.Forms.Padding(0);
+            this.framePanel.Name = "framePanel";
+            this.framePanel.Radius = 20;
+            this.framePanel.Size = new System.Drawing.Size(341, 229);
+            this.framePanel.TabIndex = 4;
+            this.framePanel.Thickness = 0F;
             // 
             // btnforgotpass
             // 
@@ -139,24 +139,24 @@ namespace App.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::App.Forms.Resources2.Background;
             this.ClientSize = new System.Drawing.Size(1240, 668);
-            this.Controls.Add(this.bunifuElipse1);
+            this.Controls.Add(this.formPanel);
             this.Controls.Add(this.DropShadow);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "x";
             this.Text = "x";
             this.Load += new System.EventHandler(this.ParolaSıfırlama_Load);
             ((System.ComponentModel.ISupportInitialize)(this.DropShadow)).EndInit();
-            this.bunifuElipse1.ResumeLayout(false);
-            this.bunifuGradientPanel1.ResumeLayout(false);
-            this.bunifuGradientPanel1.PerformLayout();
+            this.formPanel.ResumeLayout(false);
+            this.framePanel.ResumeLayout(false);
+            this.framePanel.PerformLayout();
             this.ResumeLayout(false);
 
         }
 
         #endregion
         private System.Windows.Forms.PictureBox DropShadow;
-        private RoundedPanel bunifuElipse1;
-        private RoundedPanel bunifuGradientPanel1;
+        private RoundedPanel formPanel;
+        private RoundedPanel framePanel;
         private Bunifu.Framework.UI.BunifuMetroTextbox txtmail;
         private System.Windows.Forms.Label lblmail;
         private System.Windows.Forms.Button btnforgotpass;

@@ -22,7 +22,7 @@ namespace App.Forms
         {
             // Pressing Enter anywhere on the form fires the send button's click handler.
             AcceptButton = btnforgotpass;
-            alert = new AlertManager(bunifuElipse1);
+            alert = new AlertManager(formPanel);
         }
 
         private async void btnGonder_Click(object sender, EventArgs e)
