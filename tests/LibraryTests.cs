@@ -29,10 +29,10 @@ namespace Tests
         public void SaltedBodyReadsBackOnlyWithTheSameSalt()
         {
             var body = "{\"status\":true,\"data\":\"çğü\"}";
-            var sealedBody = MyCryptoHelper.HashWithSpecificSalt(body, "user@example.com");
+            var sealedBody = MyCryptoHelper.EncryptWithSpecificSalt(body, "user@example.com");
             Assert.NotEqual(body, sealedBody);
-            Assert.Equal(body, MyCryptoHelper.GetHashWithSpecificSalt(sealedBody, "user@example.com"));
-            Assert.NotEqual(body, MyCryptoHelper.GetHashWithSpecificSalt(sealedBody, "other@example.com"));
+            Assert.Equal(body, MyCryptoHelper.DecryptWithSpecificSalt(sealedBody, "user@example.com"));
+            Assert.NotEqual(body, MyCryptoHelper.DecryptWithSpecificSalt(sealedBody, "other@example.com"));
         }
 
         [Theory]

@@ -326,14 +326,14 @@ namespace Server
 
             internal T Read<T>(bool sealedBody)
             {
-                return JsonConvert.DeserializeObject<T>(sealedBody ? MyCryptoHelper.GetHashWithSpecificSalt(_body, Session.Mail) : _body);
+                return JsonConvert.DeserializeObject<T>(sealedBody ? MyCryptoHelper.DecryptWithSpecificSalt(_body, Session.Mail) : _body);
             }
 
             internal void Reply(int status, bool success, object data, bool sealedBody = false)
             {
                 var json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue }.Serialize(new { status = success, message = success ? "OK" : "Failed", data });
                 if (sealedBody)
-                    json = MyCryptoHelper.HashWithSpecificSalt(json, _isGet ? Session.Mail : Session.Mail.ToLower());
+                    json = MyCryptoHelper.EncryptWithSpecificSalt(json, _isGet ? Session.Mail : Session.Mail.ToLower());
                 Send(status, "application/json", Encoding.UTF8.GetBytes(json));
             }
 

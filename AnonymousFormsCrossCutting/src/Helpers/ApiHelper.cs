@@ -42,7 +42,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                             string responseContent = await response.Content.ReadAsStringAsync();
                             if (hasEncryption)
                             {
-                                responseContent = MyCryptoHelper.GetHashWithSpecificSalt(responseContent, ClientInfoGatherer.GetMail());
+                                responseContent = MyCryptoHelper.DecryptWithSpecificSalt(responseContent, ClientInfoGatherer.GetMail());
                             }
                             var obj = new JavaScriptSerializer().Deserialize<APIResponse<T>>(responseContent);
                             return (obj, response.StatusCode);
@@ -79,7 +79,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                     HttpResponseMessage response;
                     if (hasEncryption)
                     {
-                        var content = new StringContent(MyCryptoHelper.HashWithSpecificSalt(JsonConvert.SerializeObject(entity), email ?? ClientInfoGatherer.GetMail()), Encoding.UTF8, "application/json");
+                        var content = new StringContent(MyCryptoHelper.EncryptWithSpecificSalt(JsonConvert.SerializeObject(entity), email ?? ClientInfoGatherer.GetMail()), Encoding.UTF8, "application/json");
                          response = await Client.PostAsync(pathname, content);
                     }
                     else
@@ -94,7 +94,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                     string responseContent = await response.Content.ReadAsStringAsync();
                         if (hasEncryption)
                         {
-                            responseContent = MyCryptoHelper.GetHashWithSpecificSalt(responseContent, (email ?? ClientInfoGatherer.GetMail()).ToLower());
+                            responseContent = MyCryptoHelper.DecryptWithSpecificSalt(responseContent, (email ?? ClientInfoGatherer.GetMail()).ToLower());
                         }
 
                         var obj = new JavaScriptSerializer().Deserialize<APIResponse<T>>(responseContent);
@@ -134,7 +134,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                     HttpResponseMessage response;
                     if (hasEncryption)
                     {
-                        var content = new StringContent(MyCryptoHelper.HashWithSpecificSalt(JsonConvert.SerializeObject(entity), ClientInfoGatherer.GetMail()), Encoding.UTF8, "application/json");
+                        var content = new StringContent(MyCryptoHelper.EncryptWithSpecificSalt(JsonConvert.SerializeObject(entity), ClientInfoGatherer.GetMail()), Encoding.UTF8, "application/json");
                          response = await Client.PutAsync(pathname, content);
                     }
                     else
@@ -146,7 +146,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                         string responseContent = await response.Content.ReadAsStringAsync();
                         if (hasEncryption)
                         {
-                            responseContent = MyCryptoHelper.GetHashWithSpecificSalt(responseContent, ClientInfoGatherer.GetMail().ToLower());
+                            responseContent = MyCryptoHelper.DecryptWithSpecificSalt(responseContent, ClientInfoGatherer.GetMail().ToLower());
                         }
 
                         var obj = new JavaScriptSerializer().Deserialize<APIResponse<T>>(responseContent);
@@ -193,7 +193,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
                             string responseContent = await response.Content.ReadAsStringAsync();
                             if (hasEncryption)
                             {
-                                responseContent = MyCryptoHelper.GetHashWithSpecificSalt(responseContent.Substring(1, responseContent.Length - 2), ClientInfoGatherer.GetMail());
+                                responseContent = MyCryptoHelper.DecryptWithSpecificSalt(responseContent.Substring(1, responseContent.Length - 2), ClientInfoGatherer.GetMail());
                             }
                             var obj = new JavaScriptSerializer().Deserialize<T>(responseContent);
                             return obj;

@@ -33,23 +33,23 @@ namespace Anonymous.FormsCrossCutting.Helpers
             return BCrypt.Net.BCrypt.Verify(password, correctHash);
         }
 
-        public static string HashPasswordWithSpecificSalt(string key, string salt)
+        public static string EncryptPasswordWithSpecificSalt(string key, string salt)
         {
             return XOREncrypt(key, salt);
         }
 
-        public static string GetHashPasswordWithSpecificSalt(string key, string salt)
+        public static string DecryptPasswordWithSpecificSalt(string key, string salt)
         {
             return XORDecrypt(key, salt);
         }
 
-        public static string HashWithSpecificSalt(string key, string salt)
+        public static string EncryptWithSpecificSalt(string key, string salt)
         {
             var newSalt = salt + GetKey();
             return XOREncrypt(key, newSalt);
         }
 
-        public static string GetHashWithSpecificSalt(string key, string salt)
+        public static string DecryptWithSpecificSalt(string key, string salt)
         {
             var newSalt = salt + GetKey();
             return XORDecrypt(key, newSalt);
@@ -58,26 +58,26 @@ namespace Anonymous.FormsCrossCutting.Helpers
         private static string XOREncrypt(string text, string key)
         {
             var byteText = Encoding.UTF8.GetBytes(text);
-            var byteKey = new byte[byteText.Length];
-            var cont = 0;
+            var encrypted = new byte[byteText.Length];
+            var keyIndex = 0;
 
             for (var i = 0; i < byteText.Length; i++)
             {
-                byteKey[i] = (byte)(byteText[i] ^ key[cont]);
-                cont++;
-                if (cont == key.Length) cont = 0;
+                encrypted[i] = (byte)(byteText[i] ^ key[keyIndex]);
+                keyIndex++;
+                if (keyIndex == key.Length) keyIndex = 0;
             }
-            return Convert.ToBase64String(byteKey);
+            return Convert.ToBase64String(encrypted);
         }
 
         private static string XORDecrypt(string text, string key)
         {
             var byteText = Convert.FromBase64String(text);
-            var byteKey = new byte[byteText.Length];
+            var decrypted = new byte[byteText.Length];
 
             for (var i = 0; i < byteText.Length; i++)
-                byteKey[i] = (byte)(byteText[i] ^ key[i % key.Length]);
-            return Encoding.UTF8.GetString(byteKey);
+                decrypted[i] = (byte)(byteText[i] ^ key[i % key.Length]);
+            return Encoding.UTF8.GetString(decrypted);
         }
 
         private static string GetKey()
