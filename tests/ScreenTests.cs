@@ -186,7 +186,7 @@ namespace Tests
                 moveButton.PerformClick();
                 Launcher.Pump(() => FormHost.GetCurrentForm() != library && searchBox.Enabled);
                 var reloaded = FormHost.GetCurrentForm();
-                Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetInfo());
+                Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetSavedUserUnique());
                 Assert.NotNull(Launcher.Find<GameButton>(reloaded, b => b.GameName == "Gizemli Ada"));
                 Assert.False(Launcher.Find<GameButtonPanel>(reloaded, p => p.Name == StringPool.GetString328()).Visible);
             }

@@ -29,7 +29,7 @@ namespace Tests
             Assert.False(Launcher.Wait(() => Launcher.SignInAsync()));
             var user = ClientInfoGatherer.GetUser();
             Assert.False(user.IsAgreedContract);
-            Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetInfo());
+            Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetSavedUserUnique());
 
             Assert.Equal(HttpStatusCode.BadRequest, Login(user.Email, "wrong1").Item2);
             Assert.Equal(HttpStatusCode.NotFound, Login("nobody@example.com", "secret1").Item2);
@@ -47,7 +47,7 @@ namespace Tests
         public void SignInMovesAnOldMachineIdToThisMachine()
         {
             Assert.True(Launcher.Wait(() => Launcher.SignInAsync(machineId: "AABBCCDDEEFF", game: "Gizemli Ada")));
-            Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetInfo());
+            Assert.Equal(ClientInfoGatherer.GetUserUnique(), ClientInfoGatherer.GetSavedUserUnique());
             var userGame = ClientInfoGatherer.GetUser().UserGames.Single();
             Assert.Equal(ClientInfoGatherer.GetUser().MACAddress, userGame.DownloadMAC);
             Assert.Equal(3, userGame.State);

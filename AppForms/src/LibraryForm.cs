@@ -130,7 +130,7 @@ namespace App.Forms
 
         private void ShowAdsPanel()
         {
-            if (isBanKicked || ClientInfoGatherer.GetInfo() == ClientInfoGatherer.GetUserUnique())
+            if (isBanKicked || ClientInfoGatherer.GetSavedUserUnique() == ClientInfoGatherer.GetUserUnique())
             {
                 return;
             }
@@ -238,7 +238,7 @@ namespace App.Forms
             }
             isReady = false;
 
-            if (ClientInfoGatherer.GetInfo() != ClientInfoGatherer.GetUserUnique())
+            if (ClientInfoGatherer.GetSavedUserUnique() != ClientInfoGatherer.GetUserUnique())
             {
                 alertManager.ShowAlert(StringPool.GetString801(), ThemeColors.Danger, 5);
                 alertManager.ShowAlert(StringPool.GetString802(), ThemeColors.Danger, 5);

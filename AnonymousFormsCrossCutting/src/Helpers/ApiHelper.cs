@@ -1,7 +1,6 @@
 using Anonymous.FormsCrossCutting.Responses;
 using Entity.Concrete;
 using Entity.Dtos;
-using Entity.Dtos.GameDtos;
 using Newtonsoft.Json;
 using System;
 using System.Net;

@@ -1,3 +1,4 @@
+using Anonymous.FormsCrossCutting.Enums;
 using Anonymous.FormsCrossCutting.Responses;
 using Core.Extensions;
 using Entity.Dtos;
@@ -55,7 +56,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
 
         public static string GetMail() => _activeUserMail ?? string.Empty;
 
-        public static string GetInfo()
+        public static string GetSavedUserUnique()
         {
             if(_activeUser != null)
             {
@@ -101,7 +102,7 @@ namespace Anonymous.FormsCrossCutting.Helpers
 
         private static async Task<bool> CheckUserUpdate()
         {
-            string oldInfo = GetInfo();
+            string oldInfo = GetSavedUserUnique();
             if (oldInfo.Length == 12 || !CheckDoesUserHasUUIDUnique(oldInfo))
             {
                 UpdateDTO updateDTO = new UpdateDTO()
@@ -121,11 +122,11 @@ namespace Anonymous.FormsCrossCutting.Helpers
                             if (string.IsNullOrEmpty(userGame.DownloadMAC))
                             {
                                 userGame.DownloadMAC = Convert.ToBase64String(GetUserUnique().ToByteArray());
-                                userGame.State = 3;
+                                userGame.State = (short)GameState.ContainsUpdate;
                             }else if (userGame.DownloadMAC.Equals(GetMacAddress()))
                             {
                                 userGame.DownloadMAC = Convert.ToBase64String(GetUserUnique().ToByteArray());
-                                userGame.State = 3;
+                                userGame.State = (short)GameState.ContainsUpdate;
                             }
                         }
 
@@ -176,16 +177,16 @@ namespace Anonymous.FormsCrossCutting.Helpers
         private static string SystemInfo(string key, string name)
         {
             using ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from " + key);
-            using ManagementObjectCollection shares = searcher.Get();
+            using ManagementObjectCollection results = searcher.Get();
 
-            foreach (ManagementObject share in shares)
+            foreach (ManagementObject result in results)
             {
-                using (share)
-                foreach (PropertyData PC in share.Properties)
+                using (result)
+                foreach (PropertyData property in result.Properties)
                 {
-                    if (PC.Name.Equals(name))
+                    if (property.Name.Equals(name))
                     {
-                        return PC.Value.ToString();
+                        return property.Value.ToString();
                     }
                 }
             }
@@ -196,15 +197,15 @@ namespace Anonymous.FormsCrossCutting.Helpers
         {
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("select * from Win32_DiskDrive");
 
-            foreach (ManagementObject wmi_HD in searcher.Get())
+            foreach (ManagementObject disk in searcher.Get())
             {
-                if (wmi_HD["Index"].ToString() == "0")
+                if (disk["Index"].ToString() == "0")
                 {
-                    foreach (PropertyData PC in wmi_HD.Properties)
+                    foreach (PropertyData property in disk.Properties)
                     {
-                        if (PC.Name.Equals("SerialNumber"))
+                        if (property.Name.Equals("SerialNumber"))
                         {
-                            return PC.Value.ToString();
+                            return property.Value.ToString();
                         }
                     }
                 }
