@@ -149,8 +149,7 @@ public class IyziPaymentService : IIyziPaymentService
         };
         var subscriptionResource =
             Iyzipay.Model.V2.Subscription.Subscription.Activate(request, _options);
-        var result = GetResponseDtoFromIyziResponse(subscriptionResource);
-        return result;
+        return GetResponseDtoFromIyziResponse(subscriptionResource);
     }
 
     /// <summary>
@@ -167,8 +166,7 @@ public class IyziPaymentService : IIyziPaymentService
         };
 
         var subscriptionResource = Iyzipay.Model.V2.Subscription.Subscription.Retry(request, _options);
-        var result = GetResponseDtoFromIyziResponse(subscriptionResource);
-        return result;
+        return GetResponseDtoFromIyziResponse(subscriptionResource);
     }
 
     /// <summary>
@@ -193,8 +191,7 @@ public class IyziPaymentService : IIyziPaymentService
             };
         var subscriptionResource =
             Iyzipay.Model.V2.Subscription.Subscription.Upgrade(request, _options);
-        var result = GetResponseDtoFromIyziResponse(subscriptionResource);
-        return result;
+        return GetResponseDtoFromIyziResponse(subscriptionResource);
     }
 
     /// <summary>
@@ -214,8 +211,7 @@ public class IyziPaymentService : IIyziPaymentService
 
         var subscriptionResource =
             Iyzipay.Model.V2.Subscription.Subscription.Cancel(request, _options);
-        var result = GetResponseDtoFromIyziResponse(subscriptionResource);
-        return result;
+        return GetResponseDtoFromIyziResponse(subscriptionResource);
     }
 
     /// <summary>
@@ -316,13 +312,13 @@ public class IyziPaymentService : IIyziPaymentService
             CallbackUrl = "https://www.google.com",
         };
 
-        var result = Iyzipay.Model.V2.Subscription.Subscription.UpdateCard(request, _options);
-        var iyziResponse = GetResponseDtoFromIyziResponse(result);
-        iyziResponse.CheckoutFormResponse = new CheckoutFormResponse();
-        iyziResponse.CheckoutFormResponse.CheckoutFormContent = result.CheckoutFormContent;
-        iyziResponse.CheckoutFormResponse.Token = result.Token;
-        iyziResponse.CheckoutFormResponse.TokenExpireTime = result.TokenExpireTime;
-        return iyziResponse;
+        var cardUpdateResource = Iyzipay.Model.V2.Subscription.Subscription.UpdateCard(request, _options);
+        var result = GetResponseDtoFromIyziResponse(cardUpdateResource);
+        result.CheckoutFormResponse = new CheckoutFormResponse();
+        result.CheckoutFormResponse.CheckoutFormContent = cardUpdateResource.CheckoutFormContent;
+        result.CheckoutFormResponse.Token = cardUpdateResource.Token;
+        result.CheckoutFormResponse.TokenExpireTime = cardUpdateResource.TokenExpireTime;
+        return result;
     }
 
     /// <summary>
